@@ -1,0 +1,10 @@
+using MvvmCross.Commands;
+using MvvmCross.ViewModels;
+
+namespace eDVIR.ViewModels.Timesheet
+{
+    public class TimesheetListItemViewModel : MvxNotifyPropertyChanged
+    {
+
+    }
+}

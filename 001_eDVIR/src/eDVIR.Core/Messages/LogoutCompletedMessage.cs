@@ -1,0 +1,12 @@
+namespace eDVIR.Messages
+{
+    using MvvmCross.Plugin.Messenger;
+
+    public class LogoutCompletedMessage : MvxMessage
+    {
+        public LogoutCompletedMessage(object sender)
+            : base(sender)
+        {
+        }
+    }
+}

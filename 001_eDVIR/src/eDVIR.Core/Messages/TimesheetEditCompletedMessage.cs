@@ -1,0 +1,12 @@
+namespace eDVIR.Messages
+{
+    using MvvmCross.Plugin.Messenger;
+
+    public class TimesheetEditCompletedMessage : MvxMessage
+    {
+        public TimesheetEditCompletedMessage(object sender)
+            : base(sender)
+        {
+        }
+    }
+}

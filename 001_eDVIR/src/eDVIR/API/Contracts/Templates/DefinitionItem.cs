@@ -1,0 +1,13 @@
+namespace eDVIR.API.Contracts.Templates
+{
+    public class DefinitionItem
+    {
+        public string CategoryId { get; set; }
+        public string CategoryName { get; set; }
+        public int CategorySeqNo { get; set; }
+        public string DefectId { get; set; }
+        public string DefectName { get; set; }
+        public int DefectSeqNo { get; set; }
+        public bool IsOOS { get; set; }
+    }
+}

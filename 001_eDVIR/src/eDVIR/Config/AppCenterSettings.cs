@@ -1,0 +1,9 @@
+namespace eDVIR.Config
+{
+    public class AppCenterSettings
+    {
+        public string AndroidKey { get; set; }
+        public string iOSKey { get; set; }
+        public string DistributionGroupId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace eDVIR.Config
+{
+    public class SplitIO
+    {
+        public string SdkKey { get; set; }
+    }
+}

@@ -1,0 +1,4 @@
+namespace eDVIR
+{
+    public enum DutyStatusEnum { OffDuty = 1, OnDuty = 4 }
+}

@@ -1,0 +1,4 @@
+namespace eDVIR
+{
+    public enum InspectionStatus { Default = 0, ActionRequired = 1 }
+}

@@ -1,0 +1,4 @@
+namespace eDVIR
+{
+    public enum ResolvedStatusEnum { Pending = 0, Resolved = 1, NotResolved = 2 }
+}

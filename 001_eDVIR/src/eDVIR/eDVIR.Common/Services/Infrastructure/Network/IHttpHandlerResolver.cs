@@ -1,0 +1,9 @@
+using System.Net.Http;
+
+namespace eDVIR.Infrastructure.Network
+{
+    public interface IHttpHandlerResolver
+    {
+        HttpMessageHandler CreateHttpHandler();
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace eDVIR.Services
+{
+    public interface IAnalyticsService
+    {
+        void TrackEvent(string eventName, IDictionary<string, string> eventProperties = null);
+    }
+}

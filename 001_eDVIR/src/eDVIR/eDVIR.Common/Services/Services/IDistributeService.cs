@@ -1,0 +1,9 @@
+namespace eDVIR.Services
+{
+    public interface IDistributeService
+    {
+        bool IsEnabled { get; }
+
+        void CheckForUpdates();
+    }
+}

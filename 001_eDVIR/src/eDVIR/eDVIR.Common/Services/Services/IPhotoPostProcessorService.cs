@@ -1,0 +1,7 @@
+namespace eDVIR.Services
+{
+    public interface IPhotoPostProcessorService
+    {
+        bool ResizePhoto(string sourcePath, string targetPath);
+    }
+}

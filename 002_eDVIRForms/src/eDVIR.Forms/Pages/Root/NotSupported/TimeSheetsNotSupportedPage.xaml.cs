@@ -1,0 +1,19 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using MvvmCross.Forms.Presenters.Attributes;
+using eDVIR.ViewModels.Root.NotSupported;
+
+namespace eDVIR.Forms.Pages.Root.NotSupported
+{
+    using ViewModels = eDVIR.ViewModels.Root.NotSupported;
+
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	[MvxTabbedPagePresentation(Position = TabbedPosition.Tab, WrapInNavigationPage = false, Title = "Timesheets", Icon = "ic_tab_timesheets")]
+	public partial class TimeSheetsNotSupportedPage : BaseContentPage<ViewModels.TimeSheetsNotSupportedViewModel>
+    {
+		public TimeSheetsNotSupportedPage()
+		{
+			InitializeComponent();
+		}
+	}
+}
