@@ -86,9 +86,9 @@ namespace eDVIR
         public bool CanCompleteTimeEntry => _user?.HoursOfServiceSource == null
             || _user.HoursOfServiceSource == 2;
 
-        public bool InspectionIsDefault => _company.EdvirDefaultView == EDVIRDefaultView.DVIR;
+        public bool InspectionIsDefault => _company.EdvirDefaultView == (int)EDVIRDefaultView.DVIR;
 
-        public bool TimeEntryIsDefault => _company.EdvirDefaultView == EDVIRDefaultView.Timesheet;
+        public bool TimeEntryIsDefault => _company.EdvirDefaultView == (int)EDVIRDefaultView.Timesheet;
 
         public CurrentUser()
         {

@@ -5,8 +5,6 @@ using MvvmCross;
 using MvvmCross.Logging;
 using MvvmCross.ViewModels;
 using eDVIR.Helpers;
-using eDVIR.Interfaces;
-using eDVIR.OperationHandlers;
 using eDVIR.ViewModels;
 
 namespace eDVIR

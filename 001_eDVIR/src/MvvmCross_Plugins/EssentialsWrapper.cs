@@ -30,6 +30,23 @@ namespace Xamarin.Essentials
 		public string VersionString { get => Xamarin.Essentials.DeviceInfo.VersionString; }
 	}
 
+	public class EssentialsPreferencesWrapper : IPreferences
+	{
+		public bool ContainsKey(string key, string sharedName = null) => Xamarin.Essentials.Preferences.ContainsKey(key, sharedName);
+
+		public void Clear(string sharedName = null) => Xamarin.Essentials.Preferences.Clear(sharedName);
+
+		public void Remove(string key, string sharedName = null) => Xamarin.Essentials.Preferences.Remove(key, sharedName);
+
+		public void Set(string key, bool value, string sharedName = null) => Xamarin.Essentials.Preferences.Set(key, value, sharedName);
+
+		public bool Get(string key, bool defaultValue, string sharedName = null) => Xamarin.Essentials.Preferences.Get(key, defaultValue, sharedName);
+
+		public void Set(string key, string value, string sharedName = null) => Xamarin.Essentials.Preferences.Set(key, value, sharedName);
+
+		public string Get(string key, string defaultValue, string sharedName = null) => Xamarin.Essentials.Preferences.Get(key, defaultValue, sharedName);
+	}
+
 	public class EssentialsVersionTrackingWrapper : IVersionTracking
 	{
 		public bool IsFirstLaunchEver { get => Xamarin.Essentials.VersionTracking.IsFirstLaunchEver; }

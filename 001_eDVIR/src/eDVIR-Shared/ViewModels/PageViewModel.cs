@@ -137,7 +137,7 @@ namespace eDVIR.ViewModels
 
         public override void ViewDestroy(bool viewFinishing = true)
         {
-            this.LogMethodEnter(viewFinishing);
+            this.LogMethodEnter(MvxLogLevel.Trace, nameof(ViewDestroy), viewFinishing);
             base.ViewDestroy(viewFinishing);
         }
 

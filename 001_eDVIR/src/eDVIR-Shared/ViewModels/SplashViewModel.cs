@@ -67,7 +67,7 @@ namespace eDVIR.ViewModels
                     if (await CanAutoLogin())
                     {
                         var result = await AuthenticateLoggedInUser();
-                        viewModelToNavigateTo = result?.ResultCode == AuthenticationResultCode.Success
+                        viewModelToNavigateTo = result?.ResultCode == AuthenticationResult.ResultCodeEnum.Success
                             ? typeof(RootMasterDetailViewModel)
                             : typeof(LoginViewModel);                  
                     }
@@ -171,9 +171,9 @@ namespace eDVIR.ViewModels
             try
             {
                 result = await _authenticationService.Authenticate(cancellationToken,
-                                                                   user: null,
-                                                                   pass: null,
-                                                                   environment: null);
+                                                                   username: null,
+                                                                   password: null,
+                                                                   dbCompany: null);
             }
             catch (DataServiceException ex)
             {

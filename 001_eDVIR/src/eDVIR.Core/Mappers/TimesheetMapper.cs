@@ -18,8 +18,8 @@ namespace eDVIR.Mappers
                 .ForMember(dest => dest.TimesheetEventId, opts => opts.MapFrom(src => src.TimesheetEventId))
                 .ForMember(dest => dest.EventTime, opts => opts.MapFrom(src => src.EventTime))
                 .ForMember(dest => dest.DutyStatusEnum, opts => opts.MapFrom(src => src.DutyStatus))
-                .ForMember(dest => dest.IsSubmitted, opts => opts.UseValue(true))
-                .ForMember(dest => dest.ShouldSubmitAsDeleted, opts => opts.UseValue(false))
+                .ForMember(dest => dest.IsSubmitted, opts => opts.MapFrom(src => true))
+                .ForMember(dest => dest.ShouldSubmitAsDeleted, opts => opts.MapFrom(src => false))
                 .ForAllOtherMembers(dest => dest.Ignore());
 
             CreateMap<TimesheetEventEntity, TimesheetEvent>()

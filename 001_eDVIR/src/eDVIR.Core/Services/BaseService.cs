@@ -37,12 +37,12 @@ namespace eDVIR.Services
         private IDictionary<string, string> GetServiceEventProperties()
         {
             Dictionary<string, string> properties = new Dictionary<string, string>();
-            string elvofenCompanyId = _currentUser.ElvofenCompanyId;
+            string elvofenCompanyId = _currentUser.DmoCompanyId;
             if (!string.IsNullOrEmpty(elvofenCompanyId))
             {
                 properties.Add("Company_Id", elvofenCompanyId);
             }
-            string elvofenEmployeeId = _currentUser.ElvofenEmployeeId;
+            string elvofenEmployeeId = _currentUser.DmoEmployeeId;
             if (!string.IsNullOrEmpty(elvofenEmployeeId))
             {
                 properties.Add("Employee_Id", elvofenEmployeeId);

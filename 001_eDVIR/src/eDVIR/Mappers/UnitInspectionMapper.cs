@@ -11,13 +11,13 @@ namespace eDVIR.Mappers
         public UnitInspectionMapper()
         {
             CreateMap<UnitInspection, UnitInspectionEntity>()
-                .ForMember(dest => dest.IsSubmitted, opts => opts.UseValue(true))                
+                .ForMember(dest => dest.IsSubmitted, opts => opts.MapFrom(src => true))                
                 .ForMember(x => x.Defects, opts => opts.MapFrom(src => src.Defects.UnitInspectionDefects));
 
             CreateMap<UnitInspectionDefect, UnitInspectionDefectEntity>().ReverseMap();
 
             CreateMap<UnitInspectionEntity, UnitInspection>()
-                .ForMember(x => x.Defects, opts => opts.ResolveUsing((parentSrc, parentDest, dest, context) =>
+                .ForMember(x => x.Defects, opts => opts.MapFrom((parentSrc, parentDest, dest, context) =>
                 {
                     // Make sure Defect list is always instantiated
                     if (parentSrc.Defects == null)

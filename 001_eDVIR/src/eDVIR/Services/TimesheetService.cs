@@ -7,11 +7,10 @@ using System.Threading.Tasks;
 using eDVIR.Data.Entities;
 using eDVIR.Helpers;
 using eDVIR.Repositories;
-using eDVIR.Service.Models;
 using eDVIR.Services;
 using eDVIR.Services.Models;
 using eDVIR.Messages;
-using eDVIR.ViewModels.Models;
+using MvvmCross.Logging;
 using MvvmCross;
 using MvvmCross.Plugin.Messenger;
 

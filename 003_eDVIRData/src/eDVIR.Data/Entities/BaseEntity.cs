@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using MvvmCross.Platform.Platform;
 
 namespace eDVIR.Data.Entities
 {

@@ -160,16 +160,16 @@ namespace eDVIR.ViewModels.Timesheet
             MaxTimeBound = bounds.MaxTime;
 
             // Set clocked in/out events
-            if (selectedEvent.DutyStatusEnum == DutyStatusEnum.OnDuty)
+            if (selectedEvent.DutyStatusEnum == (int)DutyStatusEnum.OnDuty)
             {
                 _clockedInEvent = selectedEvent;
                 _clockedOutEvent = _timesheet.Events.OrderBy(e => e.EventTime).FirstOrDefault(e =>
-                    e.DutyStatusEnum == DutyStatusEnum.OffDuty && e.EventTime > selectedEvent.EventTime);
+                    e.DutyStatusEnum == (int)DutyStatusEnum.OffDuty && e.EventTime > selectedEvent.EventTime);
             }
             else
             {
                 _clockedInEvent = _timesheet.Events.OrderBy(e => e.EventTime).Last(e =>
-                    e.DutyStatusEnum == DutyStatusEnum.OnDuty && e.EventTime < selectedEvent.EventTime);
+                    e.DutyStatusEnum == (int)DutyStatusEnum.OnDuty && e.EventTime < selectedEvent.EventTime);
                 _clockedOutEvent = selectedEvent;
             }
 

@@ -1,5 +1,4 @@
 using eDVIR.Config;
-using eDVIR.ViewModels.Download;
 using eDVIR.ViewModels.Login;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;

@@ -2,7 +2,6 @@ using AutoMapper;
 using eDVIR.API.Contracts;
 using eDVIR.Data.Entities;
 using eDVIR.Infrastructure;
-using eDVIR.Infrastructure.Repositories;
 using eDVIR.Repositories;
 using MvvmCross;
 using MvvmCross.Logging;

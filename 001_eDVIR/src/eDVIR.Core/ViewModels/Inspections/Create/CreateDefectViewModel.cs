@@ -1,4 +1,3 @@
-using eDVIR.Data.DataModels.Defect;
 using eDVIR.Services;
 using MvvmCross;
 using MvvmCross.Commands;

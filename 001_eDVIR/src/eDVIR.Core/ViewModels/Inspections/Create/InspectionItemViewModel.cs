@@ -1,5 +1,4 @@
 using System;
-using eDVIR.Data.DataModels.Defect;
 using MvvmCross.ViewModels;
 using System.Collections.ObjectModel;
 using Xamarin.Essentials;

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Threading.Tasks;
-using eDVIR.Data.DataModels.Defect;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Presenters.Hints;

@@ -12,7 +12,6 @@ using eDVIR.Data.Entities;
 using eDVIR.Helpers;
 using eDVIR.Messages;
 using eDVIR.Repositories;
-using eDVIR.ViewModels.Inspections.Create.Listing;
 using MvvmCross.WeakSubscription;
 
 namespace eDVIR.ViewModels.Inspections.Create
@@ -310,7 +309,7 @@ namespace eDVIR.ViewModels.Inspections.Create
                 {
                     using (var repo = Mvx.IoCProvider.Resolve<IRepository>())
                     {
-                        unit = await repo.Units.FindUnit(CurrentUser.SelectedUnitElvofenId);
+                        unit = await repo.Units.FindUnit(CurrentUser.SelectedUnitDmoId);
 
                         // load the configured dvir template
                         template = await LoadTemplateForUnit(unit);
@@ -479,7 +478,7 @@ namespace eDVIR.ViewModels.Inspections.Create
 
         private async Task ExecuteCategorySelected(InspectionCategoryViewModel item)
         {
-            var index = InspectionItemCategories.IndexOf(item);
+            var index = ((IList<InspectionCategoryViewModel>)InspectionItemCategories).IndexOf(item);
             await NavigationService.Navigate<NewUnitInspectionSublistingViewModel, NewUnitInspectionSublistingViewModel.Parameters>(new NewUnitInspectionSublistingViewModel.Parameters
             {
                 SelectedCategoryIndex = index,
@@ -497,7 +496,7 @@ namespace eDVIR.ViewModels.Inspections.Create
                 InspectionTimestamp = dateHelper.HomeTerminalTimezoneNowTruncateSeconds,
                 InspectionType = (int)inspectionType,
                 IsPoweredUnit = unit != null && unit.IsPoweredUnit,
-                SubmittedByEmployeeId = currentUser.ElvofenEmployeeId,
+                SubmittedByEmployeeId = currentUser.DmoEmployeeId,
                 SubmittedByEmployeeName = currentUser.FullName
             };
 

@@ -207,7 +207,7 @@ namespace eDVIR.ViewModels.Login
                 var result = await authenticationService.Authenticate(_loginCancelationToken, Username, Password, _dbCompany);
                 switch (result.ResultCode)
                 {
-                    case AuthenticationResult.ResultCodeEnum.Authenticated:
+                    case AuthenticationResult.ResultCodeEnum.Success:
                         _dbUser = result.DbUser;
                         break;
                     case AuthenticationResult.ResultCodeEnum.FirstLoginAttemptFailed:

@@ -1,4 +1,5 @@
 using MvvmCross.Commands;
+using MvvmCross.Logging;
 using MvvmCross.ViewModels;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,7 +6,6 @@ using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using eDVIR.Messages;
 using eDVIR.Services;
-using eDVIR.Validator.Models.Enum;
 using eDVIR.ViewModels.Inspections.Create;
 using eDVIR.ViewModels.Inspections.Listing;
 using eDVIR.ViewModels.Popups;

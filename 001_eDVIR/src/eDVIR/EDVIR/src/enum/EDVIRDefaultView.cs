@@ -1,0 +1,4 @@
+namespace eDVIR
+{
+    public enum EDVIRDefaultView { DVIR = 0, Timesheet = 1 }
+}
