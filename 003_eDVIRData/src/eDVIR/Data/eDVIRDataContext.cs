@@ -1,6 +1,7 @@
 using System;
 using eDVIR.Data.Entities;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Diagnostics;
 using MvvmCross;
 using MvvmCross.Logging;
 
@@ -69,7 +70,8 @@ namespace eDVIR.Data
 
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
-            optionsBuilder.UseSqlite($"Filename={_databasePath}");
+            optionsBuilder.UseSqlite($"Filename={_databasePath}")
+                .ConfigureWarnings(w => w.Ignore(RelationalEventId.PendingModelChangesWarning));
         }
     }
 }

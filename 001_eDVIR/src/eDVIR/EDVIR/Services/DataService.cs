@@ -282,7 +282,7 @@ namespace eDVIR.Services
 				httpClientLookup[servicePath] = httpClient;
 			}
 
-			var api = RestService.For<TApi>(httpClient);
+			var api = RestService.For<TApi>(httpClient, new RefitSettings(new NewtonsoftJsonContentSerializer()));
 
 			return api;
 		}
