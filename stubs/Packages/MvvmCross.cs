@@ -284,7 +284,13 @@ namespace MvvmCross.ViewModels
         }
     }
 
-    public interface IMvxApplication
+    // The application is the collection of view-model locators: it makes the view models.
+    public interface IMvxViewModelLocatorCollection
+    {
+        IMvxViewModel Construct(Type viewModelType);
+    }
+
+    public interface IMvxApplication : IMvxViewModelLocatorCollection
     {
         void Initialize();
         Task Startup();
@@ -298,6 +304,8 @@ namespace MvvmCross.ViewModels
         public virtual Task Startup() => Task.CompletedTask;
 
         public virtual void Reset() { }
+
+        public virtual IMvxViewModel Construct(Type viewModelType) => (IMvxViewModel)Mvx.IoCProvider.IoCConstruct(viewModelType);
 
         protected void RegisterCustomAppStart<TMvxAppStart>() where TMvxAppStart : class, IMvxAppStart
         {
@@ -649,5 +657,6 @@ namespace MvvmCross.Views
     public interface IMvxViewsContainer
     {
         void AddAll(IDictionary<Type, Type> viewModelViewLookup);
+        Type GetViewType(Type viewModelType);
     }
 }

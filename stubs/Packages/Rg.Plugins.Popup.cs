@@ -1,0 +1,58 @@
+// Stand-in for Rg.Plugins.Popup: popup pages shown over the application's pages, kept in a popup stack.
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Rg.Plugins.Popup.Interfaces.Animations;
+using Rg.Plugins.Popup.Pages;
+using Xamarin.Forms;
+
+namespace Rg.Plugins.Popup.Interfaces.Animations
+{
+    public interface IPopupAnimation
+    {
+    }
+}
+
+namespace Rg.Plugins.Popup.Contracts
+{
+    public interface IPopupNavigation
+    {
+        IReadOnlyList<PopupPage> PopupStack { get; }
+        Task PushAsync(PopupPage page, bool animate = true);
+        Task RemovePageAsync(PopupPage page, bool animate = true);
+    }
+}
+
+namespace Rg.Plugins.Popup.Pages
+{
+    public class PopupPage : ContentPage
+    {
+        public IPopupAnimation Animation { get; set; }
+
+        protected override bool OnBackButtonPressed() => false;
+
+        protected virtual bool OnBackgroundClicked() => true;
+    }
+}
+
+namespace Rg.Plugins.Popup.Services
+{
+    public class PopupNavigation : Contracts.IPopupNavigation
+    {
+        public static Contracts.IPopupNavigation Instance { get; } = new PopupNavigation();
+
+        public IReadOnlyList<PopupPage> PopupStack => Application.Current.PopupStack.OfType<PopupPage>().ToList();
+
+        public Task PushAsync(PopupPage page, bool animate = true)
+        {
+            Application.Current.PushPopup(page);
+            return Task.CompletedTask;
+        }
+
+        public Task RemovePageAsync(PopupPage page, bool animate = true)
+        {
+            Application.Current.RemovePopup(page);
+            return Task.CompletedTask;
+        }
+    }
+}
