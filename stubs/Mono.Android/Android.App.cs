@@ -1,0 +1,23 @@
+// Stand-in for Mono.Android: Android.App, the application and activity peers that binding code
+// takes as parameters.
+using System;
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.App {
+
+	[Register ("android/app/Application", DoNotGenerateAcw=true)]
+	public class Application : Context {
+		public Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("android/app/Activity", DoNotGenerateAcw=true)]
+	public class Activity : Context {
+		protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("android/app/PendingIntent", DoNotGenerateAcw=true)]
+	public sealed class PendingIntent : Java.Lang.Object {
+		internal PendingIntent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}

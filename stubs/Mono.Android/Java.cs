@@ -1,0 +1,66 @@
+// Stand-in for Mono.Android: the Java.IO, Java.Net, Java.Nio.Charset, Java.Text and Java.Util
+// types that binding code names, as plain peers.
+using System;
+using Android.Runtime;
+
+namespace Java.IO {
+
+	[Register ("java/io/Serializable", "", "Java.IO.ISerializableInvoker")]
+	public interface ISerializable : IJavaObject {
+	}
+}
+
+namespace Java.Net {
+
+	[Register ("java/net/URI", DoNotGenerateAcw=true)]
+	public sealed class URI : Java.Lang.Object {
+		internal URI (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/net/URL", DoNotGenerateAcw=true)]
+	public sealed class URL : Java.Lang.Object {
+		internal URL (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Java.Nio.Charset {
+
+	[Register ("java/nio/charset/Charset", DoNotGenerateAcw=true)]
+	public class Charset : Java.Lang.Object {
+		protected Charset (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Java.Text {
+
+	[Register ("java/text/CharacterIterator", "", "Java.Text.ICharacterIteratorInvoker")]
+	public interface ICharacterIterator : IJavaObject {
+	}
+}
+
+namespace Java.Util {
+
+	[Register ("java/util/Comparator", "", "Java.Util.IComparatorInvoker")]
+	public interface IComparator : IJavaObject {
+		int Compare (Java.Lang.Object o1, Java.Lang.Object o2);
+	}
+
+	[Register ("java/util/LinkedList", DoNotGenerateAcw=true)]
+	public class LinkedList : Java.Lang.Object {
+		protected LinkedList (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Java.Util.Concurrent {
+
+	[Register ("java/util/concurrent/Executor", "", "Java.Util.Concurrent.IExecutorInvoker")]
+	public interface IExecutor : IJavaObject {
+	}
+}
+
+namespace Java.Util.Regex {
+
+	[Register ("java/util/regex/MatchResult", "", "Java.Util.Regex.IMatchResultInvoker")]
+	public interface IMatchResult : IJavaObject {
+	}
+}
