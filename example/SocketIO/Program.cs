@@ -14,13 +14,15 @@ static class Program {
 		var options = new IO.Options { ForceNew = true, Reconnection = false };
 		Socket socket = IO.Socket ("http://127.0.0.1:3000", options);
 		Console.WriteLine ($"IO.Socket(\"http://127.0.0.1:3000\", options): socket peer, handle {socket.Handle}");
-		socket.On (Socket.EventConnect, new Listener ());
-		Console.WriteLine ($"On(\"{Socket.EventConnect}\", listener)");
+		var listener = new Listener ();
+		socket.On (Socket.EventConnect, listener).Once (Socket.EventDisconnect, listener);
+		Console.WriteLine ($"On(\"{Socket.EventConnect}\", listener), Once(\"{Socket.EventDisconnect}\", listener)");
 		socket.Connect ();
 		Console.WriteLine ($"Connect(): IsConnected = {socket.IsConnected} (no Java runs: the stand-in answers defaults)");
 		socket.Emit ("hello");
 		Console.WriteLine ("Emit(\"hello\")");
+		socket.Off (Socket.EventConnect, listener);
 		socket.Disconnect ();
-		Console.WriteLine ("Disconnect(): done");
+		Console.WriteLine ("Off(\"connect\", listener), Disconnect(): done");
 	}
 }
