@@ -7,12 +7,12 @@ using Android.Runtime;
 namespace Android.App {
 
 	[Register ("android/app/Application", DoNotGenerateAcw=true)]
-	public class Application : Context {
+	public partial class Application : Context {
 		public Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/app/Activity", DoNotGenerateAcw=true)]
-	public class Activity : Context {
+	public partial class Activity : Context {
 		protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 

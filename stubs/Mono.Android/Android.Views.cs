@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace Android.Views {
 
 	[Register ("android/view/View", DoNotGenerateAcw=true)]
-	public class View : Java.Lang.Object {
+	public partial class View : Java.Lang.Object {
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		[Register ("android/view/View$OnClickListener", "", "Android.Views.View/IOnClickListenerInvoker")]
@@ -14,7 +14,7 @@ namespace Android.Views {
 	}
 
 	[Register ("android/view/ViewGroup", DoNotGenerateAcw=true)]
-	public class ViewGroup : View {
+	public partial class ViewGroup : View {
 		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		[Register ("android/view/ViewGroup$LayoutParams", DoNotGenerateAcw=true)]

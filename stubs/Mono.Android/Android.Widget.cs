@@ -6,12 +6,12 @@ using Android.Views;
 namespace Android.Widget {
 
 	[Register ("android/widget/LinearLayout", DoNotGenerateAcw=true)]
-	public class LinearLayout : ViewGroup {
+	public partial class LinearLayout : ViewGroup {
 		protected LinearLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/widget/TextView", DoNotGenerateAcw=true)]
-	public class TextView : View {
+	public partial class TextView : View {
 		protected TextView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 

@@ -1,0 +1,12 @@
+using eDVIR.ViewModels;
+
+namespace eDVIR.Forms.Pages
+{
+    public partial class SplashPage : BaseContentPage<SplashViewModel>
+    {
+        public SplashPage()
+        {
+            InitializeComponent();
+        }
+    }
+}
