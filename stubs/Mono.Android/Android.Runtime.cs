@@ -197,4 +197,8 @@ namespace Android.Runtime {
 		public static ICollection<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => JNIEnv.FromHandle<ICollection<T>, HashSet<T>> (handle);
 		public static IntPtr ToLocalJniHandle (ICollection<T> items) => JNIEnv.NewHandleFor (items);
 	}
+
+	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
+	public sealed class GeneratedEnumAttribute : Attribute {
+	}
 }

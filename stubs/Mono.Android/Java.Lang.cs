@@ -105,6 +105,8 @@ namespace Java.Lang {
 	[Register ("java/lang/Integer", DoNotGenerateAcw=true)]
 	public sealed class Integer : Object {
 		internal Integer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public static string ToString (int i) => i.ToString (System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	[Register ("java/lang/Class", DoNotGenerateAcw=true)]

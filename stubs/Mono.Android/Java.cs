@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android: the Java.IO, Java.Net, Java.Nio.Charset, Java.Text and Java.Util
-// types that binding code names, as plain peers.
+// types that binding code names, as plain peers; Java.IO's File and FileOutputStream work on this machine's files.
 using System;
 using Android.Runtime;
 
@@ -8,7 +8,38 @@ namespace Java.IO {
 	[Register ("java/io/Serializable", "", "Java.IO.ISerializableInvoker")]
 	public interface ISerializable : IJavaObject {
 	}
+
+	[Register ("java/io/File", DoNotGenerateAcw=true)]
+	public class File : Java.Lang.Object {
+		public File (string pathname) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			AbsolutePath = System.IO.Path.GetFullPath (pathname);
+		}
+
+		public string AbsolutePath { get; }
+	}
+
+	// Writes the file on this machine.
+	[Register ("java/io/FileOutputStream", DoNotGenerateAcw=true)]
+	public class FileOutputStream : Java.Lang.Object {
+		readonly System.IO.FileStream stream;
+
+		public FileOutputStream (string name) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			stream = System.IO.File.Create (name);
+		}
+
+		public System.Threading.Tasks.Task WriteAsync (byte [] buffer) => stream.WriteAsync (buffer, 0, buffer.Length);
+
+		protected override void Dispose (bool disposing)
+		{
+			if (disposing)
+				stream.Dispose ();
+			base.Dispose (disposing);
+		}
+	}
 }
+
 
 namespace Java.Net {
 
