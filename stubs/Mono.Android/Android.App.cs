@@ -12,9 +12,11 @@ namespace Android.App {
 
 	[Register ("android/app/Application", DoNotGenerateAcw=true)]
 	public partial class Application : Context {
+		// The system makes the app's files folder (Personal, under the home folder) before the app runs.
 		public Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 			Context = this;
+			System.IO.Directory.CreateDirectory (Environment.GetFolderPath (Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.DoNotVerify));
 		}
 
 		public static Context Context { get; private set; }

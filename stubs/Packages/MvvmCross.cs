@@ -45,17 +45,11 @@ namespace MvvmCross.IoC
     {
         private readonly ConcurrentDictionary<Type, Func<object>> _resolvers = new ConcurrentDictionary<Type, Func<object>>();
 
-        public static IMvxIoCProvider Instance { get; private set; }
+        public static IMvxIoCProvider Instance { get; internal set; }
 
         public static IMvxIoCProvider Initialize()
         {
             return Instance ?? (Instance = new MvxIoCProvider());
-        }
-
-        // Drops the container, so that a later Initialize starts a fresh one (a new process on Android).
-        public static void ClearAllSingletons()
-        {
-            Instance = null;
         }
 
         public T Resolve<T>() where T : class => (T)Resolve(typeof(T));

@@ -6,6 +6,24 @@ using Rg.Plugins.Popup.Interfaces.Animations;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
 
+namespace Rg.Plugins.Popup
+{
+    public static class Popup
+    {
+        public static void Init(Android.Content.Context context, Android.OS.Bundle bundle)
+        {
+        }
+
+        // Back goes to the top popup, if one is open.
+        public static bool SendBackPressed()
+        {
+            var popup = Services.PopupNavigation.Instance.PopupStack.LastOrDefault();
+            popup?.SendBackButtonPressed();
+            return popup != null;
+        }
+    }
+}
+
 namespace Rg.Plugins.Popup.Interfaces.Animations
 {
     public interface IPopupAnimation

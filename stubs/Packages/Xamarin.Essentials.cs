@@ -1,13 +1,15 @@
 // Stand-in for Xamarin.Essentials (the static API; the interfaces in namespace Xamarin.Essentials are the
-// project's own). Preferences are kept in a file per shared name, and the app's folders lie under its data
-// folder, which is the home folder as on Android (the host points HOME at it). Email and the phone dialer
-// are device features: they print what they would do.
+// project's own). Preferences are kept in a file per shared name in the app's files folder (Personal, as
+// on Android; it lies under the home folder, which the host points at the device's data folder). App info
+// is the installed package's (Android's package manager stand-in). The network is this machine's. Email
+// and the phone dialer are device features: they print what they would do.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.NetworkInformation;
 using System.Threading.Tasks;
-using System.Xml.Linq;
+using Android.Content.PM;
 using Newtonsoft.Json;
 
 namespace Xamarin.Essentials
@@ -79,22 +81,60 @@ namespace Xamarin.Essentials
         }
     }
 
-    // The package's identity as the app's AndroidManifest.xml (beside the app's assembly) declares it.
     public static class AppInfo
     {
-        private static readonly Lazy<XElement> Manifest = new Lazy<XElement>(() =>
+        private static PackageInfo Package => global::Android.App.Application.Context.PackageManager.GetPackageInfo(PackageName, 0);
+
+        public static string PackageName => global::Android.App.Application.Context.PackageName;
+
+        public static string VersionString => Package.VersionName;
+
+        public static string BuildString => Package.VersionCode.ToString();
+    }
+
+    public static class Platform
+    {
+        public static void Init(global::Android.App.Application application)
         {
-            var path = Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml");
-            return File.Exists(path) ? XElement.Load(path) : new XElement("manifest");
-        });
+        }
 
-        private static readonly XNamespace Android = "http://schemas.android.com/apk/res/android";
+        public static void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
+        {
+        }
+    }
 
-        public static string PackageName => (string)Manifest.Value.Attribute("package") ?? "unknown";
+    public enum NetworkAccess
+    {
+        Unknown = 0,
+        None = 1,
+        Local = 2,
+        ConstrainedInternet = 3,
+        Internet = 4
+    }
 
-        public static string VersionString => (string)Manifest.Value.Attribute(Android + "versionName") ?? "1.0";
+    public enum ConnectionProfile
+    {
+        Unknown = 0,
+        Bluetooth = 1,
+        Cellular = 2,
+        Ethernet = 3,
+        WiFi = 4
+    }
 
-        public static string BuildString => (string)Manifest.Value.Attribute(Android + "versionCode") ?? "1";
+    public class ConnectivityChangedEventArgs : EventArgs
+    {
+        public NetworkAccess NetworkAccess { get; set; }
+
+        public IEnumerable<ConnectionProfile> ConnectionProfiles { get; set; }
+    }
+
+    public static class Connectivity
+    {
+        public static NetworkAccess NetworkAccess => NetworkInterface.GetAllNetworkInterfaces().Any(i => i.OperationalStatus == OperationalStatus.Up)
+            ? NetworkAccess.Internet
+            : NetworkAccess.None;
+
+        public static event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
     }
 
     public static class VersionTracking

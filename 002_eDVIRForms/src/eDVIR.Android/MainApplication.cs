@@ -6,7 +6,6 @@ using Android.Content;
 using Android.Runtime;
 using eDVIR.Config;
 using eDVIR.Forms.Config;
-using eDVIR.Forms.Pendo;
 using MvvmCross.Droid.Support.V7.AppCompat;
 using MvvmCross.Forms.Platforms.Android.Core;
 using MvvmCross.Logging;

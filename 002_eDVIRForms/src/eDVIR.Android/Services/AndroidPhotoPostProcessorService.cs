@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using Android.Graphics;
 using eDVIR.Services;
-using eDVIR.Utilities;
 using Java.Lang;
 using MvvmCross.Logging;
 using AndroidExif = Android.Media.ExifInterface;

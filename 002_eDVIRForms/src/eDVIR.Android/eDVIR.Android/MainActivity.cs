@@ -106,7 +106,7 @@ namespace eDVIR.Droid
                     customProperties.Add("Employee_Id", userEdvirProfileGuid);
                 }
 
-                var analyticsService = Mvx.IoCProvider.Resolve<Services.IAnalyticsService>();
+                var analyticsService = Mvx.IoCProvider.Resolve<eDVIR.Services.IAnalyticsService>();
                 analyticsService.TrackEvent("Android_Activity_Recycled", customProperties);
             }
             catch

@@ -7,16 +7,10 @@ using MvvmCross.Logging;
 using MvvmCross.ViewModels;
 
 using eDVIR.Config;
-using eDVIR.Data.Database;
-using eDVIR.Forms.Styles;
 using eDVIR.Droid;
-using eDVIR.I18n;
 using eDVIR.Infrastructure;
-using eDVIR.Infrastructure.DataProtection;
 using eDVIR.Infrastructure.Network;
 using eDVIR.Services;
-using eDVIR.Services.Barcode;
-using eDVIR.Services.Calculation;
 
 using Microsoft.AppCenter;
 using Microsoft.AppCenter.Analytics;

@@ -1,6 +1,4 @@
-using eDVIR.Api.Common;
 using eDVIR.ViewModels.Popups;
-using eDVIR.ViewModels.Vehicles;
 using MvvmCross.Binding.Extensions;
 using MvvmCross.Forms.Views;
 using System;

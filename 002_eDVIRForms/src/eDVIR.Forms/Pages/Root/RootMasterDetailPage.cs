@@ -1,4 +1,3 @@
-using eDVIR.Forms.Resources;
 using eDVIR.ViewModels.Root;
 using MvvmCross;
 using MvvmCross.Forms.Presenters.Attributes;

@@ -1,5 +1,4 @@
 using eDVIR.Forms.Converters;
-using eDVIR.Forms.Resources;
 using eDVIR.ViewModels.Root;
 using MvvmCross.Forms.Presenters.Attributes;
 using MvvmCross.Forms.Views;

@@ -1,4 +1,3 @@
-using eDVIR.Forms.Behaviors;
 using eDVIR.Forms.Controls;
 using eDVIR.ViewModels.Inspections.Create;
 using MvvmCross.Forms.Presenters.Attributes;

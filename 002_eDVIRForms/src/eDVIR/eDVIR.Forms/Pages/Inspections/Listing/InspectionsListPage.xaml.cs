@@ -4,14 +4,13 @@ using MvvmCross.Forms.Presenters.Attributes;
 using Rg.Plugins.Popup.Contracts;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using eDVIR.Forms.Behaviors;
 using Xamarin.Essentials;
 using Rg.Plugins.Popup.Pages;
 
 namespace eDVIR.Forms.Pages.Inspections.Listing
 {
     [MvxTabbedPagePresentation(
-        TabbedPosition.Tab1,
+        TabbedPosition.Tab,
         WrapInNavigationPage = false,
         Title = "Inspections",
         Icon = "ic_tab_inspections")]

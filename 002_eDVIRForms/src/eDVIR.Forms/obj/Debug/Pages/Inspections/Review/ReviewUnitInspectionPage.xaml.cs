@@ -3,7 +3,6 @@ using global::Xamarin.Forms;
 using global::Xamarin.Forms.Xaml;
 using MvvmCross.Forms.Presenters.Attributes;
 using global::Xamarin.Forms.Internals;
-using eDVIR.Forms.Behaviors;
 using eDVIR.ViewModels.Inspections.Review;
 using eDVIR.Forms.Controls;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
