@@ -20,6 +20,11 @@ namespace Android.Graphics {
 	}
 
 	public struct Color {
+		readonly int argb;
+
+		public Color (int argb) { this.argb = argb; }
+
+		public int ToArgb () => argb;
 	}
 }
 

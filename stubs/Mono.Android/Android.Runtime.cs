@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android: Android.Runtime, the JNI surface that binding code calls.
+// Stand-in for Mono.Android: Android.Runtime, the JNI surface that binding code calls, and the resource designer hooks.
 // No Java runs. JNIEnv keeps a table of handles: classes, member ids, new objects and
 // object results are live non-zero handles; strings, arrays, collections and peers handed
 // in keep their managed value there; value results are defaults.
@@ -196,5 +196,18 @@ namespace Android.Runtime {
 	public static class JavaSet<T> {
 		public static ICollection<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => JNIEnv.FromHandle<ICollection<T>, HashSet<T>> (handle);
 		public static IntPtr ToLocalJniHandle (ICollection<T> items) => JNIEnv.NewHandleFor (items);
+	}
+
+	// The app's ids are the constants of its Resource class: nothing to update.
+	public static class ResourceIdManager {
+		public static void UpdateIdValues () { }
+	}
+
+	// Names the app's Resource class, through which Android.Content.Res.Resources maps ids to names.
+	[AttributeUsage (AttributeTargets.Assembly)]
+	public sealed class ResourceDesignerAttribute : Attribute {
+		public ResourceDesignerAttribute (string fullName) { FullName = fullName; }
+		public string FullName { get; }
+		public bool IsApplication { get; set; }
 	}
 }

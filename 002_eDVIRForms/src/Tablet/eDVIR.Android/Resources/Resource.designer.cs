@@ -5,7 +5,7 @@ namespace eDVIR.Droid {
 	
 	public partial class Resource {
 		
-		public class Id {
+		public partial class Id {
 			
 			public const int action_container = 2131362031;
 			
@@ -650,7 +650,7 @@ namespace eDVIR.Droid {
 			}
 		}
 		
-		public class Layout {
+		public partial class Layout {
 
 			public const int abc_action_bar_title_item = 2130968576;
 
@@ -840,7 +840,7 @@ namespace eDVIR.Droid {
 			}
 		}
 		
-		public class String {
+		public partial class String {
 			
 			public const int abc_action_bar_home_description = 2131427349;
 			
