@@ -25,6 +25,8 @@ namespace Xamarin.Forms.Platform.Android
         private static TaskCompletionSource<string> _answer;
         private static string _question;
         private static TaskCompletionSource<bool> _asked = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+        private static TaskCompletionSource<bool> _pagesChanged = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+        private static string _shown;
 
         // Raised with a line to print: the screen after it changed, a toast, a dialog.
         public static event Action<string> Printed;
@@ -80,12 +82,29 @@ namespace Xamarin.Forms.Platform.Android
 
         internal static void Print(string text) => Printed?.Invoke(text);
 
-        // Hands a typed line to the screen and returns once what it started has finished or asks something.
+        // The pages on screen changed: shows them, and lets a typed line that waits for its work return.
+        internal static void OnPagesChanged()
+        {
+            Show();
+            Interlocked.Exchange(ref _pagesChanged, new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously)).TrySetResult(true);
+        }
+
+        // Prints the screen when it differs from what was last shown.
+        internal static void Show()
+        {
+            var text = Text;
+            if (text != Interlocked.Exchange(ref _shown, text))
+                Print(text);
+        }
+
+        // Hands a typed line to the screen and returns once what it started has finished, asks something or
+        // changes the pages on screen.
         public static async Task Type(string line)
         {
             line = line?.Trim() ?? string.Empty;
             TaskCompletionSource<string> answer;
             Task asked;
+            var pagesChanged = _pagesChanged.Task;
             lock (Gate)
             {
                 answer = _answer;
@@ -97,16 +116,16 @@ namespace Xamarin.Forms.Platform.Android
             if (answer != null)
             {
                 answer.TrySetResult(line);
-                await Task.WhenAny(asked, Task.Delay(200));
+                await Task.WhenAny(asked, pagesChanged, Task.Delay(200));
                 return;
             }
 
             var work = await OnMainThread(() => Interpret(line));
-            await Task.WhenAny(work, asked);
+            await Task.WhenAny(work, asked, pagesChanged);
             if (work.IsFaulted)
                 Print($"[Error] {work.Exception.GetBaseException().Message}");
             else if (!IsAsking)
-                Print(Text);
+                Show();
         }
 
         private static Task Interpret(string line)
@@ -245,7 +264,7 @@ namespace Xamarin.Forms.Platform.Android
             text.AppendLine($"== {title} ({viewModel.GetType().Name}) ==");
 
             var number = 0;
-            foreach (var property in properties.Where(p => !typeof(ICommand).IsAssignableFrom(p.PropertyType) && p.Name != "Title"))
+            foreach (var property in properties.Where(p => IsShown(p.PropertyType) && p.Name != "Title"))
             {
                 var value = Value(property, viewModel);
                 if (value is IEnumerable list && !(value is string))
@@ -280,6 +299,14 @@ namespace Xamarin.Forms.Platform.Android
                 .Where(p => p.GetIndexParameters().Length == 0 && (p.PropertyType == typeof(string) || p.PropertyType == typeof(bool)))
                 .Select(p => $"{p.Name}={Value(p, item)}");
             text.AppendLine($"    {++number}. {string.Join("; ", values)}");
+        }
+
+        // Values and lists are shown; commands are listed apart, and other objects are not shown.
+        private static bool IsShown(Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(TimeSpan)
+                || typeof(IEnumerable).IsAssignableFrom(type);
         }
 
         private static object Value(PropertyInfo property, object target)

@@ -140,7 +140,7 @@ namespace Xamarin.Forms.Platform.Android
                     _renderers[page] = renderer;
                 }
             }
-            DeviceScreen.Print(DeviceScreen.Text);
+            DeviceScreen.OnPagesChanged();
         }
     }
 
@@ -160,10 +160,6 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         protected virtual void OnElementChanged(ElementChangedEventArgs<Page> e)
-        {
-        }
-
-        protected virtual void OnLayout(bool changed, int l, int t, int r, int b)
         {
         }
     }

@@ -64,7 +64,7 @@ public class XamlG : Task
         }
 
         var resources = root.Elements().Where(e => e.Name.LocalName.EndsWith(".Resources")).Elements().Elements();
-        foreach (var resource in resources.Where(r => r.Attributes().All(a => a.Name == X + "Key")))
+        foreach (var resource in resources.Where(r => !r.HasElements && r.Attributes().All(a => a.Name == X + "Key")))
             body.AppendLine($"            Resources[\"{(string)resource.Attribute(X + "Key")}\"] = new {TypeOf(resource)}();");
 
         foreach (var attribute in root.Attributes().Where(a => !a.IsNamespaceDeclaration && ((string)a).StartsWith("{Binding")))

@@ -15,8 +15,7 @@ namespace eDVIR.Mappers
                 .ForMember(dest => dest.EmployeeId, opts => opts.MapFrom(src => src.EmployeeId))
                 .ForMember(dest => dest.HomeTerminalTimezone, opts => opts.MapFrom(src => src.EmployeeRule.HomeTerminalTimezone))
                 .ForMember(dest => dest.DistanceUnits, opts => opts.MapFrom(src => src.EmployeeRule.DistanceUnits))
-                .ForMember(dest => dest.HoursOfServiceSource, opts => opts.MapFrom(src => src.EmployeeRule.HoursOfServiceSource))
-                .ForAllOtherMembers(dest => dest.Ignore());
+                .ForMember(dest => dest.HoursOfServiceSource, opts => opts.MapFrom(src => src.EmployeeRule.HoursOfServiceSource));
         }
     }
 }

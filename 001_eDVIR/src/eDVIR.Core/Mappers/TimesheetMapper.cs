@@ -19,8 +19,7 @@ namespace eDVIR.Mappers
                 .ForMember(dest => dest.EventTime, opts => opts.MapFrom(src => src.EventTime))
                 .ForMember(dest => dest.DutyStatusEnum, opts => opts.MapFrom(src => src.DutyStatus))
                 .ForMember(dest => dest.IsSubmitted, opts => opts.MapFrom(src => true))
-                .ForMember(dest => dest.ShouldSubmitAsDeleted, opts => opts.MapFrom(src => false))
-                .ForAllOtherMembers(dest => dest.Ignore());
+                .ForMember(dest => dest.ShouldSubmitAsDeleted, opts => opts.MapFrom(src => false));
 
             CreateMap<TimesheetEventEntity, TimesheetEvent>()
                 .ForMember(dest => dest.DutyStatus, opts => opts.MapFrom(src => src.DutyStatusEnum))
@@ -28,8 +27,7 @@ namespace eDVIR.Mappers
 
             CreateMap<TimesheetEventEntity, TimesheetListItemEventViewModel>()
                 .ForMember(dest => dest.DutyStatusEnum, opts => opts.MapFrom(src => (DutyStatusEnum)src.DutyStatusEnum))
-                .ForMember(dest => dest.EventTime, opts => opts.MapFrom(src => src.EventTime))
-                .ForAllOtherMembers(dest => dest.Ignore());
+                .ForMember(dest => dest.EventTime, opts => opts.MapFrom(src => src.EventTime));
         }
     }
 }

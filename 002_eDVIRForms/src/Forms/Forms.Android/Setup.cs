@@ -125,11 +125,11 @@ namespace eDVIR.Forms.Infrastructure
             Mvx.IoCProvider.RegisterSingleton<IClock>(() => SystemClock.Instance);
             Mvx.IoCProvider.RegisterSingleton<IDateTimeZoneProvider>(() => DateTimeZoneProviders.Tzdb);
 
-            Mapper.Initialize(cfg =>
+            var mapperConfiguration = new MapperConfiguration(cfg =>
             {
-                cfg.AddProfiles(typeof(MvxApp).Assembly);
+                cfg.AddMaps(typeof(MvxApp).Assembly);
             });
-            Mvx.IoCProvider.RegisterSingleton(Mapper.Instance);
+            Mvx.IoCProvider.RegisterSingleton(mapperConfiguration.CreateMapper());
 
             Mvx.IoCProvider.RegisterType<IPhotoPostProcessorService>(() => new AndroidPhotoPostProcessorService());
 
