@@ -53,7 +53,16 @@ namespace Android.OS {
 
 		public void Quit () => queue.CompleteAdding ();
 
-		internal void Enqueue (Action message) => queue.Add (message);
+		// A message sent after Quit is dropped, as Android does for a dead thread.
+		internal bool Enqueue (Action message)
+		{
+			try {
+				queue.Add (message);
+				return true;
+			} catch (InvalidOperationException) {
+				return false;
+			}
+		}
 
 		sealed class LooperSynchronizationContext : SynchronizationContext {
 			readonly Looper looper;
@@ -90,11 +99,7 @@ namespace Android.OS {
 			this.looper = looper;
 		}
 
-		public bool Post (Action action)
-		{
-			looper.Enqueue (action);
-			return true;
-		}
+		public bool Post (Action action) => looper.Enqueue (action);
 	}
 
 	public enum BuildVersionCodes {

@@ -69,7 +69,6 @@ namespace Xamarin.Forms.Platform.Android
         {
             _application = application;
             Application.Current = application;
-            Application.MainThreadContext = global::Android.App.Application.SynchronizationContext;
             DeviceScreen.BackPressed = OnBackPressed;
             application.PagesChanged += OnPagesChanged;
             application.IsAttached = true;

@@ -848,8 +848,8 @@ namespace Xamarin.Forms
         private List<Page> _visible = new List<Page>();
         private List<Page> _all = new List<Page>();
 
-        // Where the UI runs (Android's main thread); set by the platform stand-in.
-        internal static SynchronizationContext MainThreadContext { get; set; }
+        // Where the UI runs: Android's main thread.
+        internal static SynchronizationContext MainThreadContext => global::Android.App.Application.SynchronizationContext;
 
         public static Application Current { get; set; }
 

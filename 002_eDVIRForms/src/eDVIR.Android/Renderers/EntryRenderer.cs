@@ -6,6 +6,8 @@ using eDVIR.Forms.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Entry), typeof(eDVIR.Droid.Renderers.EntryRenderer))]
+
 namespace eDVIR.Droid.Renderers
 {
     public class EntryRenderer : Xamarin.Forms.Platform.Android.EntryRenderer

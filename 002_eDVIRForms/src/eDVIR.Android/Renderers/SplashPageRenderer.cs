@@ -9,6 +9,8 @@ using AndroidViews = Android.Views;
 using VersionTracking = Xamarin.Essentials.VersionTracking;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(eDVIR.Forms.Pages.SplashPage), typeof(eDVIR.Droid.Renderers.SplashPageRenderer))]
+
 namespace eDVIR.Droid.Renderers
 {
     public class SplashPageRenderer : Xamarin.Forms.Platform.Android.PageRenderer
