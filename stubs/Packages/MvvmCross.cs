@@ -30,14 +30,12 @@ namespace MvvmCross.IoC
     {
         T Resolve<T>() where T : class;
         object Resolve(Type type);
-        bool CanResolve<T>() where T : class;
         bool CanResolve(Type type);
         T IoCConstruct<T>() where T : class;
         object IoCConstruct(Type type);
         void RegisterSingleton<TInterface>(TInterface theObject) where TInterface : class;
         void RegisterSingleton<TInterface>(Func<TInterface> theConstructor) where TInterface : class;
         void RegisterType<TInterface>(Func<TInterface> constructor) where TInterface : class;
-        void RegisterType<TFrom, TTo>() where TFrom : class where TTo : class, TFrom;
         void ConstructAndRegisterSingleton<TInterface, TType>() where TInterface : class where TType : class, TInterface;
     }
 
@@ -61,8 +59,6 @@ namespace MvvmCross.IoC
 
             throw new InvalidOperationException($"Failed to resolve type {type.FullName}");
         }
-
-        public bool CanResolve<T>() where T : class => CanResolve(typeof(T));
 
         public bool CanResolve(Type type) => _resolvers.ContainsKey(type);
 
@@ -95,11 +91,6 @@ namespace MvvmCross.IoC
         public void RegisterType<TInterface>(Func<TInterface> constructor) where TInterface : class
         {
             _resolvers[typeof(TInterface)] = constructor;
-        }
-
-        public void RegisterType<TFrom, TTo>() where TFrom : class where TTo : class, TFrom
-        {
-            _resolvers[typeof(TFrom)] = () => IoCConstruct(typeof(TTo));
         }
 
         public void ConstructAndRegisterSingleton<TInterface, TType>() where TInterface : class where TType : class, TInterface
@@ -187,7 +178,6 @@ namespace MvvmCross.ViewModels
 
     public interface IMvxBundle
     {
-        IDictionary<string, string> Data { get; }
     }
 
     public interface IMvxViewModel

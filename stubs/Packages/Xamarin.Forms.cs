@@ -101,8 +101,6 @@ namespace Xamarin.Forms
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public event EventHandler BindingContextChanged;
-
         public object BindingContext
         {
             get => GetValue(BindingContextProperty);
@@ -148,7 +146,6 @@ namespace Xamarin.Forms
         {
             foreach (var binding in _bindings)
                 binding.Apply();
-            BindingContextChanged?.Invoke(this, EventArgs.Empty);
         }
 
         private sealed class BindingExpression
@@ -300,33 +297,11 @@ namespace Xamarin.Forms
 
         public event EventHandler MeasureInvalidated;
 
-        public event EventHandler<FocusEventArgs> Focused;
-
-        public bool IsFocused { get; private set; }
-
-        public bool Focus()
-        {
-            IsFocused = true;
-            Focused?.Invoke(this, new FocusEventArgs(this, true));
-            return true;
-        }
+        public bool Focus() => true;
 
         public void ForceLayout()
         {
         }
-    }
-
-    public class FocusEventArgs : EventArgs
-    {
-        public FocusEventArgs(VisualElement visualElement, bool isFocused)
-        {
-            VisualElement = visualElement;
-            IsFocused = isFocused;
-        }
-
-        public VisualElement VisualElement { get; }
-
-        public bool IsFocused { get; }
     }
 
     public class View : VisualElement
@@ -504,35 +479,9 @@ namespace Xamarin.Forms
         }
     }
 
-    public class ToolbarItem : Element
-    {
-        public string Text { get; set; }
-
-        public ICommand Command { get; set; }
-    }
-
-    public interface INavigation
-    {
-        IReadOnlyList<Page> NavigationStack { get; }
-        IReadOnlyList<Page> ModalStack { get; }
-        Task PushAsync(Page page);
-        Task PushAsync(Page page, bool animated);
-        Task<Page> PopAsync();
-        Task<Page> PopAsync(bool animated);
-        Task PopToRootAsync();
-        Task PushModalAsync(Page page);
-        Task PushModalAsync(Page page, bool animated);
-        Task<Page> PopModalAsync();
-        Task<Page> PopModalAsync(bool animated);
-        void RemovePage(Page page);
-        void InsertPageBefore(Page page, Page before);
-    }
-
     public class Page : VisualElement
     {
         public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof(Title), typeof(string), typeof(Page), null);
-
-        private INavigation _navigation;
 
         public string Title
         {
@@ -542,15 +491,7 @@ namespace Xamarin.Forms
 
         public FileImageSource Icon { get; set; }
 
-        public IList<ToolbarItem> ToolbarItems { get; } = new List<ToolbarItem>();
-
         public ResourceDictionary Resources { get; set; } = new ResourceDictionary();
-
-        public INavigation Navigation => _navigation ?? (_navigation = new NavigationProxy(this));
-
-        public event EventHandler Appearing;
-
-        public event EventHandler Disappearing;
 
         internal bool HasAppeared { get; private set; }
 
@@ -570,7 +511,6 @@ namespace Xamarin.Forms
                 return;
             HasAppeared = true;
             OnAppearing();
-            Appearing?.Invoke(this, EventArgs.Empty);
         }
 
         public void SendDisappearing()
@@ -579,7 +519,6 @@ namespace Xamarin.Forms
                 return;
             HasAppeared = false;
             OnDisappearing();
-            Disappearing?.Invoke(this, EventArgs.Empty);
         }
 
         public bool SendBackButtonPressed() => OnBackButtonPressed();
@@ -622,8 +561,6 @@ namespace Xamarin.Forms
 
         public Page CurrentPage => _stack.LastOrDefault();
 
-        public Page RootPage => _stack.FirstOrDefault();
-
         public static void SetHasBackButton(BindableObject page, bool value) => page.SetValue(HasBackButtonProperty, value);
 
         public static void SetHasNavigationBar(BindableObject page, bool value) => page.SetValue(HasNavigationBarProperty, value);
@@ -646,13 +583,6 @@ namespace Xamarin.Forms
             return Task.FromResult(page);
         }
 
-        public Task PopToRootAsync(bool animated = true)
-        {
-            foreach (var page in _stack.Skip(1).ToList())
-                RemovePage(page);
-            return Task.CompletedTask;
-        }
-
         public void RemovePage(Page page)
         {
             if (_stack.Remove(page))
@@ -660,12 +590,6 @@ namespace Xamarin.Forms
                 page.Parent = null;
                 PagesChanged();
             }
-        }
-
-        public void InsertPageBefore(Page page, Page before)
-        {
-            _stack.Insert(_stack.IndexOf(before), page);
-            page.Parent = this;
         }
 
         private void Push(Page page)
@@ -812,11 +736,8 @@ namespace Xamarin.Forms
             }
         }
 
-        public event EventHandler CurrentPageChanged;
-
         protected virtual void OnCurrentPageChanged()
         {
-            CurrentPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
         private void OnSelectedItemChanged(object item)
@@ -972,57 +893,6 @@ namespace Xamarin.Forms
             _all = all;
             PagesChanged?.Invoke(this, removed);
         }
-    }
-
-    internal sealed class NavigationProxy : INavigation
-    {
-        private readonly Page _owner;
-
-        public NavigationProxy(Page owner)
-        {
-            _owner = owner;
-        }
-
-        private NavigationPage NavigationPage
-        {
-            get
-            {
-                Element element = _owner;
-                while (element != null && !(element is NavigationPage))
-                    element = element.Parent;
-                return element as NavigationPage;
-            }
-        }
-
-        public IReadOnlyList<Page> NavigationStack => NavigationPage?.Pages ?? new List<Page> { _owner };
-
-        public IReadOnlyList<Page> ModalStack => Application.Current.ModalStack;
-
-        public Task PushAsync(Page page) => PushAsync(page, true);
-
-        public Task PushAsync(Page page, bool animated) => NavigationPage?.PushAsync(page, animated) ?? throw new InvalidOperationException("PushAsync is not supported outside a NavigationPage.");
-
-        public Task<Page> PopAsync() => PopAsync(true);
-
-        public Task<Page> PopAsync(bool animated) => NavigationPage?.PopAsync(animated) ?? Task.FromResult<Page>(null);
-
-        public Task PopToRootAsync() => NavigationPage?.PopToRootAsync() ?? Task.CompletedTask;
-
-        public Task PushModalAsync(Page page) => PushModalAsync(page, true);
-
-        public Task PushModalAsync(Page page, bool animated)
-        {
-            Application.Current.PushModal(page);
-            return Task.CompletedTask;
-        }
-
-        public Task<Page> PopModalAsync() => PopModalAsync(true);
-
-        public Task<Page> PopModalAsync(bool animated) => Task.FromResult(Application.Current.PopModal());
-
-        public void RemovePage(Page page) => NavigationPage?.RemovePage(page);
-
-        public void InsertPageBefore(Page page, Page before) => NavigationPage?.InsertPageBefore(page, before);
     }
 }
 
