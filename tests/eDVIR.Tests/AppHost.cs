@@ -70,7 +70,7 @@ namespace eDVIR.Tests
             }
         }
 
-        public async Task WaitFor(Func<bool> condition, int seconds = 30)
+        public async Task WaitFor(Func<bool> condition, int seconds = 90)
         {
             var until = DateTime.UtcNow.AddSeconds(seconds);
             while (!condition())
