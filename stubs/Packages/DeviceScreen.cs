@@ -1,9 +1,9 @@
 // Stand-in for the device's screen (the display part of the Xamarin.Forms Android platform stand-in).
 // It shows the visible pages as text: each page's title and its view model's properties and commands,
 // with the dialog or camera that waits for an answer, and the loading dialogs and toasts. A typed line is
-// the user's touch: "Name = value" sets a property, "Name [arg]" runs a command (an arg may pick a list
-// item by number or text), "back" presses back, "menu" opens the master page, "cancel" cancels a loading
-// dialog; while a dialog or the camera waits, the line is its answer.
+// the user's touch: "Name = value" sets a property ("N.Name = value" one of list item N), "Name [arg]"
+// runs a command (an arg may pick a list item by number or text), "back" presses back, "menu" opens the
+// master page, "cancel" cancels a loading dialog; while a dialog or the camera waits, the line is its answer.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -235,16 +235,31 @@ namespace Xamarin.Forms.Platform.Android
                 .Select(p => (string)p.GetValue(item)).Where(t => !string.IsNullOrEmpty(t));
         }
 
-        // The view models on screen, innermost first; a name is looked for in them in that order.
+        // The view models on screen, innermost first; a name is looked for in them in that order. A name
+        // "N.Name" is of a page's list item N (a switch or check box in its row).
         private static (object, PropertyInfo) Find(string name, Func<PropertyInfo, bool> kind)
         {
+            var dot = name.IndexOf('.');
+            var item = dot > 0 && int.TryParse(name.Substring(0, dot), out var number) ? number : 0;
             foreach (var page in VisibleViewModelPages().Reverse())
             {
-                var property = page.BindingContext.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                var target = item > 0 ? ShownItems(page.BindingContext).ElementAtOrDefault(item - 1) : page.BindingContext;
+                var property = target?.GetType().GetProperty(item > 0 ? name.Substring(dot + 1) : name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
                 if (property != null && kind(property))
-                    return (page.BindingContext, property);
+                    return (target, property);
             }
             throw new ArgumentException($"Nothing named \"{name}\" on screen");
+        }
+
+        // The list items a page shows, in the order they are numbered.
+        private static IEnumerable<object> ShownItems(object viewModel)
+        {
+            return viewModel.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.GetIndexParameters().Length == 0 && p.DeclaringType.Namespace?.StartsWith("MvvmCross") != true && p.Name != "Title" && IsShown(p.PropertyType))
+                .OrderBy(p => p.Name)
+                .Select(p => Value(p, viewModel))
+                .Where(v => v is IEnumerable && !(v is string))
+                .SelectMany(v => Flatten((IEnumerable)v));
         }
 
         private static IEnumerable<Page> VisibleViewModelPages()

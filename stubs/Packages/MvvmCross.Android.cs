@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Android.Content;
 using MvvmCross.Core;
@@ -55,9 +56,24 @@ namespace MvvmCross.Logging
 
             var message = messageFunc();
             if (formatParameters != null && formatParameters.Length > 0)
-                message = string.Format(message, formatParameters);
+                message = string.Format(Positional(message), formatParameters);
             _logger.Log(level, exception, message);
             return true;
+        }
+
+        // As MvvmCross's log (LibLog) does: named placeholders ("{UnitId}") take the parameters in order of first use.
+        private static string Positional(string message)
+        {
+            var names = new List<string>();
+            return Regex.Replace(message, @"(?<!{){@?(?<name>[^ :{}]+)(?<format>:[^}]+)?}", m =>
+            {
+                var name = m.Groups["name"].Value;
+                if (int.TryParse(name, out _))
+                    return m.Value;
+                if (!names.Contains(name))
+                    names.Add(name);
+                return "{" + names.IndexOf(name) + m.Groups["format"].Value + "}";
+            });
         }
     }
 }

@@ -93,6 +93,9 @@ namespace eDVIR.Tests
             await WaitFor(() => Visible<RootTabsViewModel>() != null && !Screen.Contains("[Loading]"));
         }
 
+        // The server goes away (it refuses connections) while the app runs on.
+        public Task StopServerAsync() => _server.StopAsync();
+
         public async ValueTask DisposeAsync()
         {
             Device.Shutdown();
