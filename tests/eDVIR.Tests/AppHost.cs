@@ -46,6 +46,8 @@ namespace eDVIR.Tests
         // A new process on the same device: the app starts again over the data it kept.
         public async Task BootAsync()
         {
+            if (DeviceScreen.IsAsking)
+                await Type(string.Empty);
             Device.Shutdown();
             MvxSingleton.ClearAllSingletons();
             Xamarin.Forms.Application.Current = null;
