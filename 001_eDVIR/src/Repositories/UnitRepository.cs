@@ -22,7 +22,7 @@ namespace eDVIR.Repositories
 
         public async Task<List<UnitEntity>> FindInactiveUnits(List<string> activeUnitIds)
         {
-            return await Task.Run(() => Entities.Where(u => !activeUnitIds.Contains(u.UnitId)).ToList());
+            return await Task.Run(() => Entities.Where(u => !activeUnitIds.Contains(u.UnitId.ToLower())).ToList());
         }
     }
 }
