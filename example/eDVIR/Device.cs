@@ -18,6 +18,7 @@ namespace eDVIR.Example
         {
             Environment.SetEnvironmentVariable("HOME", dataFolder);
             Environment.SetEnvironmentVariable("EDVIR_API_HOST", serverUrl);
+            Environment.SetEnvironmentVariable("EDVIR_APPCENTER_API_HOST", serverUrl);
 
             var started = new ManualResetEventSlim();
             new Thread(() =>

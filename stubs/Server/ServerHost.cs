@@ -5,10 +5,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using System.Xml.Linq;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
@@ -189,13 +191,30 @@ namespace eDVIR.Server
             {
                 var r = data.Release;
                 if (r == null) return Refuse(404, "No release.");
-                var url = $"{req.Scheme}://{req.Host}/v0.1/downloads/{r.Id}/{Path.GetFileName(r.PackageFile)}";
+                var url = $"{req.Scheme}://{req.Host}/v0.1/downloads/{r.Id}/{r.PackageName}.apk";
                 return Reply(new { id = r.Id, version = r.Version, short_version = r.ShortVersion, release_notes = r.ReleaseNotes, status = r.Status, download_url = url, install_url = url });
             });
-            app.MapGet("/v0.1/downloads/{id:int}/{name}", (int id, string name) => data.Release is { } r && r.Id == id && name == Path.GetFileName(r.PackageFile)
-                ? Results.File(Path.Combine(dataDir, r.PackageFile), "application/vnd.android.package-archive", name)
+            app.MapGet("/v0.1/downloads/{id:int}/{name}", (int id, string name) => data.Release is { } r && r.Id == id && name == r.PackageName + ".apk"
+                ? Results.File(Package(r), "application/vnd.android.package-archive", name)
                 : Results.NotFound());
             return app;
+        }
+
+        // The release's package, as Android's package manager reads one: the manifest (package name, version code and
+        // name) and the signing certificate under META-INF/.
+        static byte[] Package(Release r)
+        {
+            using var bytes = new MemoryStream();
+            using (var zip = new ZipArchive(bytes, ZipArchiveMode.Create))
+            {
+                XNamespace android = "http://schemas.android.com/apk/res/android";
+                using (var manifest = zip.CreateEntry("AndroidManifest.xml").Open())
+                    new XElement("manifest", new XAttribute(XNamespace.Xmlns + "android", android), new XAttribute("package", r.PackageName),
+                        new XAttribute(android + "versionCode", r.Version), new XAttribute(android + "versionName", r.ShortVersion)).Save(manifest);
+                using (var certificate = zip.CreateEntry("META-INF/CERT").Open())
+                    certificate.Write(Convert.FromBase64String(r.Certificate));
+            }
+            return bytes.ToArray();
         }
 
         static IResult Reply(object o, int status = 200) => Results.Text(JsonSerializer.Serialize(o, Json), "application/json", null, status);
@@ -251,7 +270,7 @@ namespace eDVIR.Server
         bool? RequiredToChangePassword, JsonObject EmployeeRule); // EmployeeRule: UserId, HomeTerminalTimezone, DistanceUnits, HoursOfServiceSource
     record Unit(string Id, string Code, string Description, string LicensePlate, string TypeId, string TypeName, string MakeName,
         int VehicleTypeItemEnum, bool IsPoweredUnit);
-    record Release(int Id, string Version, string ShortVersion, string ReleaseNotes, string Status, string PackageFile); // PackageFile: relative to the data file
+    record Release(int Id, string Version, string ShortVersion, string ReleaseNotes, string Status, string PackageName, string Certificate); // Certificate: the signing certificate, base64
 
     // The app's contracts, by the names it writes and reads.
     record Token(string CompanyId, string DmoUsername, string DmoPassword, string DmoEmployeeId); // QuadetorUserToken

@@ -5,5 +5,6 @@ namespace eDVIR.Config
         public string AndroidKey { get; set; }
         public string iOSKey { get; set; }
         public string DistributionGroupId { get; set; }
+        public string ApiHost { get; set; }
     }
 }

@@ -8,7 +8,8 @@ namespace eDVIR.Forms.Config
 {
     /// <summary>
     /// The app's settings for its environment, read from the settings file embedded in the app.
-    /// The environment variable EDVIR_API_HOST, where set, points the API host elsewhere.
+    /// The environment variables EDVIR_API_HOST and EDVIR_APPCENTER_API_HOST, where set, point the API host
+    /// and the AppCenter API host elsewhere.
     /// </summary>
     public class AppSettings : IAppSettings
     {
@@ -45,6 +46,7 @@ namespace eDVIR.Forms.Config
             {
                 var settings = JsonConvert.DeserializeObject<AppSettings>(reader.ReadToEnd());
                 settings.ApiHost = System.Environment.GetEnvironmentVariable("EDVIR_API_HOST") ?? settings.ApiHost;
+                settings.AppCenter.ApiHost = System.Environment.GetEnvironmentVariable("EDVIR_APPCENTER_API_HOST") ?? settings.AppCenter.ApiHost;
                 return settings;
             }
         }

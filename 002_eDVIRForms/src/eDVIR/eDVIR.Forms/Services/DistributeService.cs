@@ -58,7 +58,7 @@ namespace eDVIR.Forms.Services
                     {
                         try
                         {
-                            httpClient.BaseAddress = new Uri("https://api.appcenter.ms");
+                            httpClient.BaseAddress = new Uri(appCenterSettings.ApiHost);
                             var response = await httpClient.GetAsync($"/v0.1/public/sdk/apps/{appKey}/distribution_groups/{distroGroupId}/releases/latest");
 
                             response.EnsureSuccessStatusCode();
