@@ -2,7 +2,7 @@
 // project's own). Preferences are kept in a file per shared name in the app's files folder (Personal, as
 // on Android; it lies under the home folder, which the host points at the device's data folder). App info
 // is the installed package's (Android's package manager stand-in). The network is this machine's. Email
-// and the phone dialer are device features: they print what they would do.
+// and the phone dialer are device features: they print on the device's screen what they would do.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -248,7 +248,7 @@ namespace Xamarin.Essentials
 
         public static Task ComposeAsync(EmailMessage message)
         {
-            Console.WriteLine($"[Email] compose to {string.Join(", ", message.To ?? new List<string>())}: {message.Subject}");
+            Xamarin.Forms.Platform.Android.DeviceScreen.Print($"[Email] compose to {string.Join(", ", message.To ?? new List<string>())}: {message.Subject}");
             return Task.CompletedTask;
         }
     }
@@ -260,7 +260,7 @@ namespace Xamarin.Essentials
             if (string.IsNullOrWhiteSpace(number))
                 throw new ArgumentNullException(nameof(number));
 
-            Console.WriteLine($"[PhoneDialer] dial {number}");
+            Xamarin.Forms.Platform.Android.DeviceScreen.Print($"[PhoneDialer] dial {number}");
         }
     }
 }

@@ -33,10 +33,11 @@ namespace eDVIR.Tests
 
         public string ServerUrl => _server.Urls.First() + "/";
 
-        public static async Task<AppHost> StartAsync()
+        // serverArguments: more for the server stand-in, such as "--data", FILE.
+        public static async Task<AppHost> StartAsync(params string[] serverArguments)
         {
             var folder = Path.Combine(Path.GetTempPath(), "edvir-tests", Guid.NewGuid().ToString("N"));
-            var server = ServerHost.Build(new[] { "--urls", "http://127.0.0.1:0", "--store", Path.Combine(folder, "store") });
+            var server = ServerHost.Build(new[] { "--urls", "http://127.0.0.1:0", "--store", Path.Combine(folder, "store") }.Concat(serverArguments).ToArray());
             await server.StartAsync();
             var host = new AppHost(server, folder);
             await host.BootAsync();
