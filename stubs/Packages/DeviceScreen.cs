@@ -254,13 +254,22 @@ namespace Xamarin.Forms.Platform.Android
         // The list items a page shows, in the order they are numbered.
         private static IEnumerable<object> ShownItems(object viewModel)
         {
-            return viewModel.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                .Where(p => p.GetIndexParameters().Length == 0 && p.DeclaringType.Namespace?.StartsWith("MvvmCross") != true && p.Name != "Title" && IsShown(p.PropertyType))
-                .OrderBy(p => p.Name)
+            return ShownProperties(viewModel)
                 .Select(p => Value(p, viewModel))
                 .Where(v => v is IEnumerable && !(v is string))
                 .SelectMany(v => Flatten((IEnumerable)v));
         }
+
+        // The view model's own properties (not MvvmCross's), by name.
+        private static IEnumerable<PropertyInfo> Properties(object viewModel)
+        {
+            return viewModel.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.GetIndexParameters().Length == 0 && p.DeclaringType.Namespace?.StartsWith("MvvmCross") != true)
+                .OrderBy(p => p.Name);
+        }
+
+        // The values and lists the page shows under its title, in the order they are shown.
+        private static IEnumerable<PropertyInfo> ShownProperties(object viewModel) => Properties(viewModel).Where(p => IsShown(p.PropertyType) && p.Name != "Title");
 
         private static IEnumerable<Page> VisibleViewModelPages()
         {
@@ -271,15 +280,12 @@ namespace Xamarin.Forms.Platform.Android
         private static void Describe(Page page, StringBuilder text)
         {
             var viewModel = page.BindingContext;
-            var properties = viewModel.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                .Where(p => p.GetIndexParameters().Length == 0 && p.DeclaringType.Namespace?.StartsWith("MvvmCross") != true)
-                .OrderBy(p => p.Name)
-                .ToList();
+            var properties = Properties(viewModel).ToList();
             var title = page.Title ?? properties.FirstOrDefault(p => p.Name == "Title")?.GetValue(viewModel);
             text.AppendLine($"== {title} ({viewModel.GetType().Name}) ==");
 
             var number = 0;
-            foreach (var property in properties.Where(p => IsShown(p.PropertyType) && p.Name != "Title"))
+            foreach (var property in ShownProperties(viewModel))
             {
                 var value = Value(property, viewModel);
                 if (value is IEnumerable list && !(value is string))
