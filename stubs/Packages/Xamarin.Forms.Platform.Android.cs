@@ -56,6 +56,7 @@ namespace Xamarin.Forms.Platform.Android
     public class FormsAppCompatActivity : global::Android.App.Activity
     {
         private readonly Dictionary<Page, object> _renderers = new Dictionary<Page, object>();
+        private Dictionary<Type, Type> _exportedRenderers;
         private Application _application;
         private bool _started;
         private bool _sleeping;
@@ -68,6 +69,10 @@ namespace Xamarin.Forms.Platform.Android
         protected void LoadApplication(Application application)
         {
             _application = application;
+            _exportedRenderers = AppDomain.CurrentDomain.GetAssemblies()
+                .SelectMany(a => a.GetCustomAttributes(typeof(ExportRendererAttribute), false).Cast<ExportRendererAttribute>())
+                .GroupBy(e => e.Target)
+                .ToDictionary(g => g.Key, g => g.First().Handler);
             Application.Current = application;
             DeviceScreen.BackPressed = OnBackPressed;
             application.PagesChanged += OnPagesChanged;
@@ -129,12 +134,9 @@ namespace Xamarin.Forms.Platform.Android
                 _renderers.Remove(page);
             foreach (var page in _application.VisiblePages.Where(p => !_renderers.ContainsKey(p)))
             {
-                var export = AppDomain.CurrentDomain.GetAssemblies()
-                    .SelectMany(a => a.GetCustomAttributes(typeof(ExportRendererAttribute), false).Cast<ExportRendererAttribute>())
-                    .FirstOrDefault(e => e.Target == page.GetType());
-                if (export != null)
+                if (_exportedRenderers.TryGetValue(page.GetType(), out var handler))
                 {
-                    var renderer = (PageRenderer)Activator.CreateInstance(export.Handler, this);
+                    var renderer = (PageRenderer)Activator.CreateInstance(handler, this);
                     renderer.SetElement(page);
                     _renderers[page] = renderer;
                 }
