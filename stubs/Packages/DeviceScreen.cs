@@ -3,7 +3,9 @@
 // with the dialog or camera that waits for an answer, and the loading dialogs and toasts. A typed line is
 // the user's touch: "Name = value" sets a property ("N.Name = value" one of list item N), "Name [arg]"
 // runs a command (an arg may pick a list item by number or text), "back" presses back, "menu" opens the
-// master page, "cancel" cancels a loading dialog; while a dialog or the camera waits, the line is its answer.
+// master page, "cancel" cancels a loading dialog; while a dialog or the camera waits, the line is its answer. The next
+// line may come while the work of the last one runs. A command is off, as its page's button is, while every element that
+// the page's XAML binds to it is bound disabled or hidden.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,6 +13,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -22,6 +25,7 @@ namespace Xamarin.Forms.Platform.Android
     {
         private static readonly object Gate = new object();
         private static readonly List<Overlay> Overlays = new List<Overlay>();
+        private static readonly ConditionalWeakTable<object, List<(string Command, string[] Paths)>> CommandBindings = new ConditionalWeakTable<object, List<(string Command, string[] Paths)>>();
         private static TaskCompletionSource<string> _answer;
         private static string _question;
         private static TaskCompletionSource<bool> _asked = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
@@ -71,6 +75,14 @@ namespace Xamarin.Forms.Platform.Android
             return answer.Task;
         }
 
+        // From a page's InitializeComponent (the XAML build step): an element of the page runs the command while the paths
+        // its IsEnabled and IsVisible bind to hold true.
+        public static void BindCommand(object page, string command, params string[] paths)
+        {
+            lock (Gate)
+                CommandBindings.GetOrCreateValue(page).Add((command, paths));
+        }
+
         internal static Acr.UserDialogs.IProgressDialog ShowLoading(string title, Action onCancel)
         {
             var overlay = new Overlay(title) { OnCancel = onCancel };
@@ -97,8 +109,9 @@ namespace Xamarin.Forms.Platform.Android
                 Print(text);
         }
 
-        // Hands a typed line to the screen and returns once what it started has finished, asks something or
-        // changes the pages on screen.
+        // Hands a typed line to the screen, as a touch on the main thread, and returns once what it started has finished,
+        // asks something, changes the pages on screen or has run a moment; the screen is shown again when it ends, so
+        // the next line can reach the app while the work runs.
         public static async Task Type(string line)
         {
             line = line?.Trim() ?? string.Empty;
@@ -120,8 +133,16 @@ namespace Xamarin.Forms.Platform.Android
                 return;
             }
 
-            var work = await OnMainThread(() => Interpret(line));
-            await Task.WhenAny(work, asked, pagesChanged);
+            var work = Ended(await OnMainThread(() => Interpret(line)));
+            await Task.WhenAny(work, asked, pagesChanged, Task.Delay(1000));
+            if (!work.IsCompleted && !IsAsking)
+                Show();
+        }
+
+        // Shows what the work of a typed line left on screen, or its error, once it ends.
+        private static async Task Ended(Task work)
+        {
+            await Task.WhenAny(work);
             if (work.IsFaulted)
                 Print($"[Error] {work.Exception.GetBaseException().Message}");
             else if (!IsAsking)
@@ -186,7 +207,7 @@ namespace Xamarin.Forms.Platform.Android
                 ? (object)argument
                 : Pick(target, parameterType, argument);
 
-            if (!command.CanExecute(parameter))
+            if (IsBoundOff(target, property.Name) || !command.CanExecute(parameter))
                 throw new InvalidOperationException($"{name} can't run now");
 
             var executeAsync = command.GetType().GetMethod("ExecuteAsync", new[] { typeof(object) });
@@ -302,7 +323,7 @@ namespace Xamarin.Forms.Platform.Android
 
             var commands = properties.Where(p => typeof(ICommand).IsAssignableFrom(p.PropertyType))
                 .Select(p => (Name: p.Name, Command: Value(p, viewModel) as ICommand))
-                .Select(c => c.Command != null && !c.Command.GetType().IsGenericType && !SafeCanExecute(c.Command) ? $"{c.Name} (off)" : c.Name);
+                .Select(c => c.Command != null && !c.Command.GetType().IsGenericType && !SafeCanExecute(c.Command) || IsBoundOff(viewModel, c.Name) ? $"{c.Name} (off)" : c.Name);
             text.AppendLine($"  Commands: {string.Join(", ", commands)}");
         }
 
@@ -340,6 +361,27 @@ namespace Xamarin.Forms.Platform.Android
             {
                 return $"<{ex.InnerException?.GetType().Name}>";
             }
+        }
+
+        // Every element that the view model's pages bind to the command is bound disabled or hidden.
+        private static bool IsBoundOff(object viewModel, string command)
+        {
+            List<string[]> elements;
+            lock (Gate)
+                elements = VisibleViewModelPages().Where(p => p.BindingContext == viewModel)
+                    .SelectMany(p => CommandBindings.TryGetValue(p, out var bindings) ? bindings : new List<(string Command, string[] Paths)>())
+                    .Where(b => b.Command == command).Select(b => b.Paths).ToList();
+            return elements.Any() && elements.All(paths => paths.Any(path => PathValue(viewModel, path) is false));
+        }
+
+        private static object PathValue(object source, string path)
+        {
+            foreach (var name in path.Split('.'))
+            {
+                var property = source?.GetType().GetProperty(name);
+                source = property == null ? null : Value(property, source);
+            }
+            return source;
         }
 
         private static bool SafeCanExecute(ICommand command)

@@ -67,6 +67,14 @@ public class XamlG : Task
         foreach (var resource in resources.Where(r => !r.HasElements && r.Attributes().All(a => a.Name == X + "Key")))
             body.AppendLine($"            Resources[\"{(string)resource.Attribute(X + "Key")}\"] = new {TypeOf(resource)}();");
 
+        // Each element bound to a command, with the paths its IsEnabled and IsVisible bind to: the screen shows the command
+        // off, and refuses it, while every such element is bound disabled or hidden.
+        foreach (var element in root.Descendants().Where(e => PathOf((string)e.Attribute("Command")) != null && !e.Ancestors().Any(a => Templates.Contains(a.Name.LocalName))))
+        {
+            var paths = new[] { "IsEnabled", "IsVisible" }.Select(a => PathOf((string)element.Attribute(a))).Where(p => p != null).Select(p => $", \"{p}\"");
+            body.AppendLine($"            global::Xamarin.Forms.Platform.Android.DeviceScreen.BindCommand(this, \"{PathOf((string)element.Attribute("Command"))}\"{string.Concat(paths)});");
+        }
+
         foreach (var attribute in root.Attributes().Where(a => !a.IsNamespaceDeclaration && ((string)a).StartsWith("{Binding")))
             body.AppendLine($"            SetBinding({attribute.Name.LocalName}Property, {BindingOf(root, (string)attribute)});");
 
@@ -129,6 +137,12 @@ namespace {className.Substring(0, dot)}
         var mode = arguments.TryGetValue("Mode", out var m) ? $"global::Xamarin.Forms.BindingMode.{m}" : "global::Xamarin.Forms.BindingMode.Default";
         var converter = arguments.ContainsKey("Converter") ? $"(global::Xamarin.Forms.IValueConverter){Value("Converter")}" : "null";
         return $"new global::Xamarin.Forms.Binding({Value("Path", "\"\"")}, {mode}, {converter}, {Value("ConverterParameter")}, {Value("Source")})";
+    }
+
+    // The path of a plain {Binding Path} (no converter or other argument), else null.
+    private static string PathOf(string markup)
+    {
+        return markup != null && markup.StartsWith("{Binding ") && markup.EndsWith("}") && !markup.Contains(",") ? markup.Substring(9, markup.Length - 10).Trim() : null;
     }
 
     private static string Reference(XElement root, string value)

@@ -19,6 +19,7 @@ namespace eDVIR.Tests
     public sealed class AppHost : IAsyncDisposable
     {
         private readonly WebApplication _server;
+        private TaskCompletionSource _paused;
 
         private AppHost(WebApplication server, string folder)
         {
@@ -38,8 +39,13 @@ namespace eDVIR.Tests
         {
             var folder = Path.Combine(Path.GetTempPath(), "edvir-tests", Guid.NewGuid().ToString("N"));
             var server = ServerHost.Build(new[] { "--urls", "http://127.0.0.1:0", "--store", Path.Combine(folder, "store") }.Concat(serverArguments).ToArray());
-            await server.StartAsync();
             var host = new AppHost(server, folder);
+            server.Use(async (context, next) =>
+            {
+                await (host._paused?.Task ?? Task.CompletedTask);
+                await next();
+            });
+            await server.StartAsync();
             await host.BootAsync();
             return host;
         }
@@ -95,6 +101,11 @@ namespace eDVIR.Tests
                 await Type("Ok");
             await WaitFor(() => Visible<RootTabsViewModel>() != null && !Screen.Contains("[Loading]"));
         }
+
+        // The server holds the requests it gets until it is resumed, as if its process were paused.
+        public void PauseServer() => _paused = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+
+        public void ResumeServer() => _paused?.TrySetResult();
 
         // The server goes away (it refuses connections) while the app runs on.
         public Task StopServerAsync() => _server.StopAsync();

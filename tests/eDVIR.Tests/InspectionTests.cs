@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -9,6 +10,7 @@ using eDVIR.ViewModels.Inspections.Create;
 using eDVIR.ViewModels.Inspections.Listing;
 using eDVIR.ViewModels.Inspections.Review;
 using MvvmCross;
+using Xamarin.Forms.Platform.Android;
 using Xunit;
 
 namespace eDVIR.Tests
@@ -147,12 +149,19 @@ namespace eDVIR.Tests
         }
 
         [Fact]
-        public async Task AHalfDoneInspectionIsDroppedOnlyWhenTheDriverAbandonsIt()
+        public async Task AHalfDoneInspectionCannotBeFinishedAndIsDroppedOnlyWhenTheDriverAbandonsIt()
         {
             await using var app = await StartAsync();
             await SelectUnit(app, "TRL-0004D");
             var inspection = await StartInspection(app, "Pre-Trip Inspection");
             await app.Type("1.IsCompleted = true");
+
+            var printed = new ConcurrentQueue<string>();
+            DeviceScreen.Printed += printed.Enqueue;
+            Assert.Contains("CompleteInspection (off)", app.Screen); // the page binds Finish's IsEnabled to CanCompleteInspection
+            await app.Type("CompleteInspection");
+            DeviceScreen.Printed -= printed.Enqueue;
+            Assert.Contains("[Error] CompleteInspection can't run now", printed);
 
             await app.Type("Dismiss");
             Assert.Contains("[Confirm] Confirm: You have an inspection in progress.", app.Screen);

@@ -1,6 +1,7 @@
 using System.Threading.Tasks;
 using eDVIR.Repositories;
 using eDVIR.ViewModels.Login;
+using eDVIR.ViewModels.Popups;
 using eDVIR.ViewModels.Root;
 using MvvmCross;
 using Xunit;
@@ -42,6 +43,7 @@ namespace eDVIR.Tests
             await app.Type("ActivationCode = ACME-7731");
             await app.Type("Password = wrong");
             await app.Type("Login");
+            await app.WaitFor(() => app.Visible<ConfirmPopupViewModel>() != null);
             await app.Type("Ok");
             await app.WaitFor(() => app.Screen.Contains("[Alert] Login failed for jsmith: Invalid username or password."));
             await app.Type("ok");

@@ -71,11 +71,12 @@ namespace eDVIR.Tests
             Assert.Contains($"Failed to: {Environment.NewLine}•Submit inspections{Environment.NewLine}  (OK)", app.Screen);
             await app.Type("ok");
 
-            var sync = app.Type("SyncData");
+            app.PauseServer();
+            await app.Type("SyncData");
             await app.Type("CancelDataSync");
-            await sync;
             await app.WaitFor(() => app.Screen.Contains("[Alert] Data Refresh Completed with Failures"));
             Assert.Contains($"•Download units, templates and timesheets{Environment.NewLine}•Submit inspections", app.Screen);
+            app.ResumeServer();
             await app.Type("ok");
         }
 
