@@ -207,7 +207,7 @@ namespace Xamarin.Forms.Platform.Android
                 ? (object)argument
                 : Pick(target, parameterType, argument);
 
-            if (IsBoundOff(target, property.Name) || !command.CanExecute(parameter))
+            if (IsBoundOff(VisibleViewModelPages().FirstOrDefault(p => p.BindingContext == target), property.Name) || !command.CanExecute(parameter))
                 throw new InvalidOperationException($"{name} can't run now");
 
             var executeAsync = command.GetType().GetMethod("ExecuteAsync", new[] { typeof(object) });
@@ -323,7 +323,7 @@ namespace Xamarin.Forms.Platform.Android
 
             var commands = properties.Where(p => typeof(ICommand).IsAssignableFrom(p.PropertyType))
                 .Select(p => (Name: p.Name, Command: Value(p, viewModel) as ICommand))
-                .Select(c => c.Command != null && !c.Command.GetType().IsGenericType && !SafeCanExecute(c.Command) || IsBoundOff(viewModel, c.Name) ? $"{c.Name} (off)" : c.Name);
+                .Select(c => c.Command != null && !c.Command.GetType().IsGenericType && !SafeCanExecute(c.Command) || IsBoundOff(page, c.Name) ? $"{c.Name} (off)" : c.Name);
             text.AppendLine($"  Commands: {string.Join(", ", commands)}");
         }
 
@@ -363,15 +363,15 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
-        // Every element that the view model's pages bind to the command is bound disabled or hidden.
-        private static bool IsBoundOff(object viewModel, string command)
+        // Every element that the page binds to the command is bound disabled or hidden.
+        private static bool IsBoundOff(Page page, string command)
         {
             List<string[]> elements;
             lock (Gate)
-                elements = VisibleViewModelPages().Where(p => p.BindingContext == viewModel)
-                    .SelectMany(p => CommandBindings.TryGetValue(p, out var bindings) ? bindings : new List<(string Command, string[] Paths)>())
-                    .Where(b => b.Command == command).Select(b => b.Paths).ToList();
-            return elements.Any() && elements.All(paths => paths.Any(path => PathValue(viewModel, path) is false));
+                elements = page != null && CommandBindings.TryGetValue(page, out var bindings)
+                    ? bindings.Where(b => b.Command == command).Select(b => b.Paths).ToList()
+                    : new List<string[]>();
+            return elements.Any() && elements.All(paths => paths.Any(path => PathValue(page.BindingContext, path) is false));
         }
 
         private static object PathValue(object source, string path)
