@@ -202,7 +202,7 @@ namespace eDVIR
         {
             if (timesheet.Events != null && timesheet.Events.Count > 0)
             {
-                return timesheet.Events.Where(e => !e.ShouldSubmitAsDeleted).Last().DutyStatusEnum == (int)dutyStatus;
+                return timesheet.Events.Where(e => !e.ShouldSubmitAsDeleted).LastOrDefault()?.DutyStatusEnum == (int)dutyStatus;
             }
 
             return false;
