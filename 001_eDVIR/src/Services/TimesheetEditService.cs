@@ -194,7 +194,7 @@ namespace eDVIR.Services
             {
                 result.ErrorMessages.Add("New clock in time cannot be greater than the current time.");
             }
-            if (bounds.MaxTime != null)
+            if (bounds.MaxTime != null && request.NewOnDutyEndTime != null)
             {
                 if (request.NewOnDutyEndTime.Value >= bounds.MaxTime.Value)
                 {
