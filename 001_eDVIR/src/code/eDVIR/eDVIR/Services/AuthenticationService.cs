@@ -86,6 +86,8 @@ namespace eDVIR.Services
                 else
                     authenticationResult.ResultCode = AuthenticationResult.ResultCodeEnum.NotAuthenticated;
             }
+            else
+                authenticationResult.DbUser = dbUser;
 
             return authenticationResult;
         }
