@@ -65,7 +65,8 @@ namespace eDVIR.ViewModels.Inspections.Create
          }
       }
       public bool HasNextCategory => SelectedCategoryIndex + 1 < _categories.Count;
-      public IMvxCommand NextCategory => new MvxAsyncCommand(ExecuteNextCategory, CanExecuteNextCategory);
+      private IMvxCommand _nextCategory;
+      public IMvxCommand NextCategory => _nextCategory ?? (_nextCategory = new MvxAsyncCommand(ExecuteNextCategory, CanExecuteNextCategory));
 
       bool CanExecuteNextCategory() => CurrentCategory.IsCompleted;
 
@@ -123,7 +124,8 @@ namespace eDVIR.ViewModels.Inspections.Create
 
       void OnCurrentCategoryChanged(object sender, PropertyChangedEventArgs e)
       {
-         if (e.PropertyName == nameof(InspectionCategoryViewModel.CompletedInspectionItems))
+         if (e.PropertyName == nameof(InspectionCategoryViewModel.CompletedInspectionItems)
+            || e.PropertyName == nameof(InspectionCategoryViewModel.IsCompleted))
          {
             RaisePropertyChanged(() => CompletedInspectionItems);
 
