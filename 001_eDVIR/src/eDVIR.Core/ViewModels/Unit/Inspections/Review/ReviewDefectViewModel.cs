@@ -8,6 +8,8 @@ namespace eDVIR.ViewModels.Inspections.Review
     public class ReviewDefectViewModel : DismissablePageViewModel<InspectionDefectItemViewModel>
     {
         private InspectionDefectItemViewModel _defect;
+        private IMvxCommand _markNotResolved;
+        private IMvxCommand _clearResolvedStatus;
 
         public string Notes => _defect.Notes;
         public bool CanBeCertified => _defect.CanBeCertified;
@@ -15,10 +17,10 @@ namespace eDVIR.ViewModels.Inspections.Review
         public bool IsNotResolved => _defect.IsNotResolved;
 
         public bool CanMarkNotResolved => CanBeCertified && !IsNotResolved && !IsOOS;
-        public IMvxCommand MarkNotResolved => new MvxCommand(ExecuteMarkNotResolved, () => CanMarkNotResolved);
+        public IMvxCommand MarkNotResolved => _markNotResolved ?? (_markNotResolved = new MvxCommand(ExecuteMarkNotResolved, () => CanMarkNotResolved));
 
         public bool CanClearResolvedStatus => CanBeCertified && IsNotResolved && !IsOOS;
-        public IMvxCommand ClearResolvedStatus => new MvxCommand(ExecuteClearResolvedStatus, () => CanClearResolvedStatus);
+        public IMvxCommand ClearResolvedStatus => _clearResolvedStatus ?? (_clearResolvedStatus = new MvxCommand(ExecuteClearResolvedStatus, () => CanClearResolvedStatus));
         public bool IsOOS => _defect.IsOOS;
 
         public override async Task Initialize()
