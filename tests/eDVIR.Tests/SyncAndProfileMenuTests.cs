@@ -75,7 +75,7 @@ namespace eDVIR.Tests
             await app.Type("SyncData");
             await app.Type("CancelDataSync");
             await app.WaitFor(() => app.Screen.Contains("[Alert] Data Refresh Completed with Failures"));
-            Assert.Contains($"•Download units, templates and timesheets{Environment.NewLine}•Submit inspections", app.Screen);
+            Assert.Contains($"•Download units, templates, inspections and timesheets{Environment.NewLine}•Submit inspections", app.Screen);
             app.ResumeServer();
             await app.Type("ok");
         }

@@ -504,7 +504,7 @@ namespace eDVIR.Services
                     return true;
                 }
 
-                List<Task> tasks = new List<Task>();
+                List<Task<bool>> tasks = new List<Task<bool>>();
 
                 foreach (string unitId in distinctUnitIds)
                 {
@@ -512,9 +512,9 @@ namespace eDVIR.Services
                 }
 
                 //Run all these in parallel
-                await Task.WhenAll(tasks);
+                bool[] downloadResults = await Task.WhenAll(tasks);
 
-                return true;
+                return downloadResults.All(r => r);
             }
             catch(Exception ex)
             {
