@@ -138,6 +138,23 @@ namespace eDVIR.Tests
             File.WriteAllText(Path.Combine(logs.LogsArchiveDirectory, "eDVIRLog-0.txt"), archived);
 
             await app.Type("menu");
+            var printed = new ConcurrentQueue<string>();
+            void Print(string text) => printed.Enqueue(text);
+            DeviceScreen.Printed += Print;
+            try
+            {
+                var incoming = Path.Combine(app.StoreFolder, "incoming");
+                File.WriteAllText(incoming, string.Empty); // the server can't keep what it gets: every chunk fails
+                await app.Type("MenuItemsSelected Upload Diagnostics");
+                await app.WaitFor(() => printed.Any(p => p.StartsWith("[Toast]")));
+                Assert.Equal("[Toast] Unable to upload diagnostics at this time. Please try again later.", printed.Single(p => p.StartsWith("[Toast]")));
+                File.Delete(incoming);
+            }
+            finally
+            {
+                DeviceScreen.Printed -= Print;
+            }
+
             await app.Type("MenuItemsSelected Upload Diagnostics");
             var files = Path.Combine(app.StoreFolder, "files");
             await app.WaitFor(() => Directory.Exists(files) && Directory.GetFiles(files, "*.zip", SearchOption.AllDirectories).Any());

@@ -98,6 +98,10 @@ namespace eDVIR.Services
 				{
 					await UploadFile(filePath, fileDescription, uploadToken, cancellationToken, false);
 				}
+				else
+				{
+					throw;
+				}
 			}
 			finally
 			{
@@ -169,6 +173,7 @@ namespace eDVIR.Services
 			catch (Exception exc)
 			{
 				_logger.ErrorException("Failed to create diagnostic zip archive", exc);
+				throw;
 			}
 
 			return zipFilePath;
