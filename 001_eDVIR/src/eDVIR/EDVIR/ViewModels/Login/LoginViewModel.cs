@@ -56,9 +56,13 @@ namespace eDVIR.ViewModels.Login
             private set => SetProperty(ref _showActivationCode, value);
         }
 
-        public IMvxAsyncCommand UpdateFeatureToggles => new MvxAsyncCommand(ExecuteUpdateFeatureToggles, CanUpdateFeatureToggles);
-        public IMvxAsyncCommand Login => new MvxAsyncCommand(ExecuteLogin, CanExecuteLogin);
-        public IMvxCommand CancelLogin => new MvxCommand(ExecuteCancelLogin, CanCancelLogin);
+        private IMvxAsyncCommand _updateFeatureToggles;
+        private IMvxAsyncCommand _login;
+        private IMvxCommand _cancelLogin;
+
+        public IMvxAsyncCommand UpdateFeatureToggles => _updateFeatureToggles ?? (_updateFeatureToggles = new MvxAsyncCommand(ExecuteUpdateFeatureToggles, CanUpdateFeatureToggles));
+        public IMvxAsyncCommand Login => _login ?? (_login = new MvxAsyncCommand(ExecuteLogin, CanExecuteLogin));
+        public IMvxCommand CancelLogin => _cancelLogin ?? (_cancelLogin = new MvxCommand(ExecuteCancelLogin, CanCancelLogin));
 
         public LoginViewModel()
         {
@@ -153,6 +157,8 @@ namespace eDVIR.ViewModels.Login
             finally
             {
                 _loginCancelationToken?.Dispose();
+                _loginCancelationToken = null;
+                CancelLogin.RaiseCanExecuteChanged();
                 IsLoading = false;
                 Login.RaiseCanExecuteChanged();
                 await RaisePropertyChanged(() => CanLogin);
