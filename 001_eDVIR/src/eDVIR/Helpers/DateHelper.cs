@@ -83,7 +83,7 @@ namespace eDVIR.Helpers
             DateTimeZone homeTerminalTimezone = _dateTimeZoneProvider.GetZoneOrNull(htz.GetTimeZoneId());
 
             var local = LocalDateTime.FromDateTime(input);
-            var fromZone = local.InZoneStrictly(DeviceDateTimezone);
+            var fromZone = local.InZoneLeniently(DeviceDateTimezone);
             var toZone = fromZone.WithZone(homeTerminalTimezone);
 
             return toZone.ToDateTimeUnspecified();
@@ -95,7 +95,7 @@ namespace eDVIR.Helpers
 
             // Convert from ELD Data timestamp tp Local Device date time
             var local = LocalDateTime.FromDateTime(date);
-            var fromZone = local.InZoneStrictly(eldTimezone);
+            var fromZone = local.InZoneLeniently(eldTimezone);
             var toZone = fromZone.WithZone(DeviceDateTimezone);
 
             return toZone.ToDateTimeUnspecified();
