@@ -137,7 +137,7 @@ namespace eDVIR.Services
                 offset = data.Length - SessionLogMaxUploadSize;
             }
             Array.Copy(data, offset, buffer, 0, data.Length - offset);
-            return Encoding.UTF8.GetString(buffer);
+            return Encoding.UTF8.GetString(buffer, 0, (int)(data.Length - offset));
         }
     }
 }
