@@ -146,6 +146,7 @@ namespace eDVIR.Tests
             await using var app = await AppHost.StartAsync();
             await app.LoginAsync();
             var today = await TodayWithRoom(app);
+            var view = await TimesheetTab(app);
             var service = Mvx.IoCProvider.Resolve<ITimesheetService>();
             using (var repo = Mvx.IoCProvider.Resolve<IRepository>())
                 await repo.Timesheets.Insert(Timesheet(today.AddDays(-1), (0, 0, Off), (8, 0, On), (17, 0, Off)));
@@ -160,6 +161,7 @@ namespace eDVIR.Tests
 
             Assert.True((await service.CheckForAndTransitionMidnight()).DidTransition);
             Assert.True(service.IsClockedIn);
+            await app.WaitFor(() => view.IsClockedIn && view.ClockInOutButtonText == "Clock Out", 10);
             Assert.Equal(new[] { (today, On) }, ServerEvents(app, today));
             Assert.Equal(new[] { (today, true) }, (await Local(today)).Events.Select(e => (e.EventTime, e.IsSubmitted)));
         }

@@ -108,6 +108,7 @@ namespace eDVIR.Services
 
                         result.DidTransition = true;
                         result.NewTimesheet = await TransitionNewLog(currentTimesheetDate); // new midnight timesheet
+                        IsClockedIn = result.NewTimesheet != null && result.NewTimesheet.EndsWithDutyStatus(DutyStatusEnum.OnDuty);
                         await SubmitTimesheets(cancelToken);
                         // Notify anyone interested that our clock in status has changed
                         _messenger.Publish(new ClockinStatusChangeMessage(this, IsClockedIn));
@@ -177,8 +178,16 @@ namespace eDVIR.Services
                 else if (previousEvent != null && previousEvent.DutyStatusEnum != (int)newDutyStatus)
                 {
                     sbMsg.AppendLine("Existing previous timesheet event replaced.");
-                    duplicateEvent.DutyStatusEnum = (int)newDutyStatus;
-                    await repo.Timesheets.Update(duplicateEvent);
+                    if (timesheet.Events.Contains(duplicateEvent))
+                    {
+                        duplicateEvent.DutyStatusEnum = (int)newDutyStatus;
+                        await repo.Timesheets.Update(duplicateEvent);
+                    }
+                    else
+                    {
+                        timesheet.Events.Add(GetTimesheetEvent(time, newDutyStatus));
+                        await repo.Timesheets.Upsert(timesheet);
+                    }
                 }
 
                 var msg = $"{sbMsg}User Currently Clocked {(timesheet.EndsWithDutyStatus(DutyStatusEnum.OnDuty) ? "In" : "Out")}";
