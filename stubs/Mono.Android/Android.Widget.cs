@@ -45,6 +45,9 @@ namespace Android.Widget {
 			public EditorActionEventArgs (ImeAction actionId) { ActionId = actionId; }
 
 			public ImeAction ActionId { get; }
+
+			// Whether the action was consumed; the system runs its default action (Done hides the keyboard) when not.
+			public bool Handled { get; set; } = true;
 		}
 	}
 

@@ -390,11 +390,20 @@ namespace Xamarin.Forms
         public static Keyboard Create(KeyboardFlags flags) => new Keyboard();
     }
 
-    public class Entry : View
+    public interface IEntryController
+    {
+        void SendCompleted();
+    }
+
+    public class Entry : View, IEntryController
     {
         public string Text { get; set; }
 
         public Keyboard Keyboard { get; set; }
+
+        public event EventHandler Completed;
+
+        void IEntryController.SendCompleted() => Completed?.Invoke(this, EventArgs.Empty);
     }
 
     public class Image : View

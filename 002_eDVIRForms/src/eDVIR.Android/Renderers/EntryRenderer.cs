@@ -70,6 +70,11 @@ namespace eDVIR.Droid.Renderers
                 var nextEntry = GetNextEntry();
                 nextEntry.Focus();
             }
+            else
+            {
+                ((IEntryController)Element).SendCompleted();
+                e.Handled = false;
+            }
         }
 
 
