@@ -949,11 +949,11 @@ namespace SocketIO.Client
 
 			static IntPtr id_valueOf_Ljava_lang_String_;
 			// Metadata.xml XPath method reference: path="/api/package[@name='io.socket.client']/class[@name='Manager.ReadyState']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-			[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;", "")]
+			[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Lio/socket/client/Manager$ReadyState;", "")]
 			public static unsafe new global::Java.Lang.Enum ValueOf (string name)
 			{
 				if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
-					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;");
+					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lio/socket/client/Manager$ReadyState;");
 				IntPtr native_name = JNIEnv.NewString (name);
 				try {
 					global::Android.Runtime.JValue* __args = stackalloc global::Android.Runtime.JValue [1];
