@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Threading;
+using Environment = System.Environment;
 using Android.App;
 using Android.Content;
 using Android.OS;
