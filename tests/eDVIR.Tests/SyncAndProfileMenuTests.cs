@@ -75,7 +75,7 @@ namespace eDVIR.Tests
             await app.Type("SyncData");
             await app.Type("CancelDataSync");
             await app.WaitFor(() => app.Screen.Contains("[Alert] Data Refresh Completed with Failures"));
-            Assert.Contains($"•Download units, templates and timesheets{Environment.NewLine}•Submit inspections", app.Screen);
+            Assert.Contains($"•Download units, templates, inspections and timesheets{Environment.NewLine}•Submit inspections", app.Screen);
             app.ResumeServer();
             await app.Type("ok");
         }
@@ -138,6 +138,23 @@ namespace eDVIR.Tests
             File.WriteAllText(Path.Combine(logs.LogsArchiveDirectory, "eDVIRLog-0.txt"), archived);
 
             await app.Type("menu");
+            var printed = new ConcurrentQueue<string>();
+            void Print(string text) => printed.Enqueue(text);
+            DeviceScreen.Printed += Print;
+            try
+            {
+                var incoming = Path.Combine(app.StoreFolder, "incoming");
+                File.WriteAllText(incoming, string.Empty); // the server can't keep what it gets: every chunk fails
+                await app.Type("MenuItemsSelected Upload Diagnostics");
+                await app.WaitFor(() => printed.Any(p => p.StartsWith("[Toast]")));
+                Assert.Equal("[Toast] Unable to upload diagnostics at this time. Please try again later.", printed.Single(p => p.StartsWith("[Toast]")));
+                File.Delete(incoming);
+            }
+            finally
+            {
+                DeviceScreen.Printed -= Print;
+            }
+
             await app.Type("MenuItemsSelected Upload Diagnostics");
             var files = Path.Combine(app.StoreFolder, "files");
             await app.WaitFor(() => Directory.Exists(files) && Directory.GetFiles(files, "*.zip", SearchOption.AllDirectories).Any());
