@@ -178,7 +178,12 @@ namespace eDVIR.Tests
 
         private static async Task<TimesheetViewModel> TimesheetTab(AppHost app)
         {
-            await app.Type("SelectedTab = 1");
+            // The tabs select their default tab once both have come in, which may be after the line is typed: type it again until the tab shows.
+            for (var tries = 0; tries < 20 && app.Visible<TimesheetViewModel>() == null; tries++)
+            {
+                await app.Type("SelectedTab = 1");
+                await Task.Delay(500);
+            }
             await app.WaitFor(() => app.Visible<TimesheetViewModel>()?.TimesheetListItems != null);
             return app.Visible<TimesheetViewModel>();
         }
