@@ -15,7 +15,7 @@ namespace eDVIR.Mappers
                 .ForMember(dest => dest.DmoPassword, opts => opts.MapFrom(src => src.DmoPassword))
                 .ForMember(dest => dest.CompanyName, opts => opts.MapFrom(src => src.CompanyName))
                 .ForMember(dest => dest.QuadetorVersionNumber, opts => opts.MapFrom(src => "1.0.0.0"))
-                .ForMember(dest => dest.DmoEmployeeId, opts => opts.MapFrom((src, dest, destMember, resConext) => dest.DmoEmployeeId = resConext.TryGetItems(out var items) && items.ContainsKey("EmployeeId") ? items["EmployeeId"]?.ToString() : null));
+                .ForMember(dest => dest.DmoEmployeeId, opts => opts.MapFrom((src, dest, destMember, resContext) => dest.DmoEmployeeId = resContext.TryGetItems(out var items) && items.ContainsKey("EmployeeId") ? items["EmployeeId"]?.ToString() : null));
 
             CreateMap<CompanyConfigSettings, CompanyEntity> ()
                 .ForMember(dest => dest.CompanyId, opts => opts.MapFrom(src => src.DmoCompanyId))
@@ -25,7 +25,7 @@ namespace eDVIR.Mappers
                 .ForMember(dest => dest.EdvirAllowDriversCompleteDVIR, opts => opts.MapFrom(src => src.EdvirAllowDriversCompleteDVIR))
                 .ForMember(dest => dest.EdvirAllowElectronicTimeEntry, opts => opts.MapFrom(src => src.EdvirAllowElectronicTimeEntry))
                 .ForMember(dest => dest.EdvirDefaultView, opts => opts.MapFrom(src => src.EdvirDefaultView))
-                .ForMember(dest => dest.ActivationCode, opts => opts.MapFrom((src, dest, destMember, resConext) => dest.ActivationCode = (string)resConext.Items["ActivationCode"]));
+                .ForMember(dest => dest.ActivationCode, opts => opts.MapFrom((src, dest, destMember, resContext) => dest.ActivationCode = (string)resContext.Items["ActivationCode"]));
         }
     }
 }

@@ -37,15 +37,15 @@ namespace eDVIR.Services
         private IDictionary<string, string> GetServiceEventProperties()
         {
             Dictionary<string, string> properties = new Dictionary<string, string>();
-            string elvofenCompanyId = _currentUser.DmoCompanyId;
-            if (!string.IsNullOrEmpty(elvofenCompanyId))
+            string companyId = _currentUser.DmoCompanyId;
+            if (!string.IsNullOrEmpty(companyId))
             {
-                properties.Add("Company_Id", elvofenCompanyId);
+                properties.Add("Company_Id", companyId);
             }
-            string elvofenEmployeeId = _currentUser.DmoEmployeeId;
-            if (!string.IsNullOrEmpty(elvofenEmployeeId))
+            string employeeId = _currentUser.DmoEmployeeId;
+            if (!string.IsNullOrEmpty(employeeId))
             {
-                properties.Add("Employee_Id", elvofenEmployeeId);
+                properties.Add("Employee_Id", employeeId);
             }
             return properties;
         }

@@ -146,10 +146,10 @@ namespace eDVIR.Services
                 var unsubmittedPhotos = await _repository.Photos.FindUnsubmittedInspectionDefectPhotos(unitInspectionEntityId);
                 return await ExecuteSubmitInspectionDefectPhotos(unsubmittedPhotos, cancelToken);
             }
-            catch (OperationCanceledException ocancelEx)
+            catch (OperationCanceledException cancelledEx)
             {
                 //We just want to bubble this one up so the UI knows what happened
-                _logger.WarnException($"Inspection defect photo submit cancelled by user on UnitInspectionEntityId:{unitInspectionEntityId}", ocancelEx);
+                _logger.WarnException($"Inspection defect photo submit cancelled by user on UnitInspectionEntityId:{unitInspectionEntityId}", cancelledEx);
                 throw;
             }
             catch (Exception ex)

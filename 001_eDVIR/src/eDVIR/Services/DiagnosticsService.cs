@@ -115,9 +115,9 @@ namespace eDVIR.Services
 
 			var backupPath = GetBackupPathForFile(currentFilePath);
 			var fileName = Path.GetFileName(currentFilePath);
-			using (var dbFile = File.Open(backupPath, FileMode.Open))
+			using (var backupFile = File.Open(backupPath, FileMode.Open))
 			{
-				await SubmitFileToDMO(uploadToken, dbFile, fileName, cancellationToken);
+				await SubmitFileToDMO(uploadToken, backupFile, fileName, cancellationToken);
 			}
 
 			File.Delete(backupPath);

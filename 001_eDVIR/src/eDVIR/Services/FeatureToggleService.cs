@@ -50,8 +50,7 @@ namespace eDVIR.Services
                 var json = _essentials.Preferences.Get("FeatureTogglesPreferencesKey", "", null);
 				if (!string.IsNullOrEmpty(json))
 				{
-					var ftArray = JsonConvert.DeserializeObject<FeatureToggles>(json);
-					Override = ftArray;
+					Override = JsonConvert.DeserializeObject<FeatureToggles>(json);
 				}
 				else
 				{

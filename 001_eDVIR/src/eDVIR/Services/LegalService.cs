@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using eDVIR.Infrastructure;
 using MvvmCross;
 using MvvmCross.Logging;
-using MvvmCross.Navigation;
 using Xamarin.Essentials;
 
 namespace eDVIR.Services
@@ -45,7 +44,6 @@ namespace eDVIR.Services
 				{
 					_log.Debug("Navigating to ConfirmPopupViewModel to display EULA.");
 
-					IMvxNavigationService navigService = Mvx.IoCProvider.Resolve<IMvxNavigationService>();
 					IPopups popups = Mvx.IoCProvider.Resolve<IPopups>();
 					bool userAgreedToEula = await popups.ConfirmAsync(
 							await GetEndUserLicenseAgreementText(),
@@ -143,14 +141,14 @@ namespace eDVIR.Services
 				string resourceName = "OpenSourceLicensing.txt";
 
 				var resource = $"eDVIR.Config.{resourceName}";
-				string eulaText = null;
+				string licenseText = null;
 				using (Stream stream = assembly.GetManifestResourceStream(resource))
 				using (StreamReader reader = new StreamReader(stream))
 				{
-					eulaText = reader.ReadToEnd();
+					licenseText = reader.ReadToEnd();
 				}
 
-				return eulaText;
+				return licenseText;
 			});
 		}
 

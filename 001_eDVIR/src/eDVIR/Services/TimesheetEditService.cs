@@ -77,29 +77,24 @@ namespace eDVIR.Services
                 minTime = previousClockOutEvent.EventTime;
             }
 
-            TimesheetEventEntity clockedOutEventToBeEdited = null;
-            TimesheetEventEntity nextClockInEvent = orderedEvents
+            TimesheetEventEntity clockedOutEventToBeEdited = orderedEvents
                 .FirstOrDefault(e =>
                     e.EventTime > clockedInEventToBeEdited.EventTime &&
                     (e.DutyStatusEnum == (int)DutyStatusEnum.OffDuty)
                 );
-            if (nextClockInEvent != null)
-            {
-                clockedOutEventToBeEdited = nextClockInEvent;
-            }
 
             DateTime? maxTime = null;
             if (clockedOutEventToBeEdited != null)
             {
                 maxTime = timesheet.TimesheetDate.AddDays(1);
-                TimesheetEventEntity ClockInEventAfterEventBeingEdited = orderedEvents
+                TimesheetEventEntity nextClockInEvent = orderedEvents
                     .FirstOrDefault(e =>
                         e.EventTime > clockedOutEventToBeEdited.EventTime &&
                         (e.DutyStatusEnum == (int)DutyStatusEnum.OnDuty)
                     );
-                if (ClockInEventAfterEventBeingEdited != null)
+                if (nextClockInEvent != null)
                 {
-                    maxTime = ClockInEventAfterEventBeingEdited.EventTime;
+                    maxTime = nextClockInEvent.EventTime;
                 }
             }
 

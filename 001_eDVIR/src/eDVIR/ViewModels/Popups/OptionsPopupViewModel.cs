@@ -60,7 +60,7 @@ namespace eDVIR.ViewModels.Popups
 
                 _DestructiveText = value;
                 RaisePropertyChanged(() => DestructiveEnabled);
-                RaisePropertyChanged(() => DestorySelected);
+                RaisePropertyChanged(() => DestroySelected);
                 RaisePropertyChanged(() => DestructiveText);
             }
         }
@@ -87,7 +87,7 @@ namespace eDVIR.ViewModels.Popups
 
         public IMvxCommand OptionSelected => new MvxAsyncCommand<string>(ExecuteOptionSelected, v => Options.Contains(v));
 
-        public IMvxCommand DestorySelected => new MvxAsyncCommand(() => ExecuteOptionSelected(DestructiveText));
+        public IMvxCommand DestroySelected => new MvxAsyncCommand(() => ExecuteOptionSelected(DestructiveText));
 
         public override IMvxCommand Dismiss => new MvxAsyncCommand(() => ExecuteOptionSelected(CancelText));
 

@@ -284,9 +284,8 @@ namespace eDVIR.ViewModels.Timesheet
             // rest of the hour from the most up to date time.
             TimeSpan totalOnDutyTime = new TimeSpan();
             foreach (var item in TimesheetListItems) {
-                if (item is TimesheetListItemDurationViewModel) {
-                    var timesheettItemDuration = item as TimesheetListItemDurationViewModel;
-                    totalOnDutyTime = totalOnDutyTime.Add(timesheettItemDuration.OnDutyTime);
+                if (item is TimesheetListItemDurationViewModel timesheetItemDuration) {
+                    totalOnDutyTime = totalOnDutyTime.Add(timesheetItemDuration.OnDutyTime);
                 }
             }
 

@@ -290,8 +290,8 @@ namespace eDVIR.ViewModels.Inspections.Listing
             {
                 if (!HasDefects) { return "no defects"; }
                 if (IsReviewed) { return "certified"; }
-                var defects = Defects.Count();
-                return $"{defects} defect(s) to review";
+                var defectCount = Defects.Count();
+                return $"{defectCount} defect(s) to review";
             }
         }
         public InspectionStatus Status

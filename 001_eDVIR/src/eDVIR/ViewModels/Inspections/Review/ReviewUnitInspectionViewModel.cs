@@ -319,9 +319,9 @@ namespace eDVIR.ViewModels.Inspections.Review
         }
         private string GenerateDisplayText(string lableText, DateTime? htzDate, DisplayTextDateFormat format = DisplayTextDateFormat.DateOnly )
         {
-            var hzDate = Mvx.IoCProvider.Resolve<IDateHelper>().GetHomeTerminalDateInDeviceLocalTime(htzDate);
-            var timeText = format == DisplayTextDateFormat.DateAndTime ? $" at {hzDate.GetTimeDisplayText()}" : string.Empty;
-            return $"{lableText} on {hzDate.GetDateDisplayText()}{timeText}";
+            var deviceLocalDate = Mvx.IoCProvider.Resolve<IDateHelper>().GetHomeTerminalDateInDeviceLocalTime(htzDate);
+            var timeText = format == DisplayTextDateFormat.DateAndTime ? $" at {deviceLocalDate.GetTimeDisplayText()}" : string.Empty;
+            return $"{lableText} on {deviceLocalDate.GetDateDisplayText()}{timeText}";
         }
 
         private void HandleDefectItemPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
