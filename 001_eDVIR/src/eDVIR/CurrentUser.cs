@@ -84,7 +84,7 @@ namespace eDVIR
         public bool CanCompleteInspections => _company.EdvirAllowDriversCompleteDVIR;
 
         public bool CanCompleteTimeEntry => _user?.HoursOfServiceSource == null
-            || _user.HoursOfServiceSource == 2;
+            || _user.HoursOfServiceSource == (int)HoursOfServiceSourceEnum.TimesheetOnly;
 
         public bool InspectionIsDefault => _company.EdvirDefaultView == (int)EDVIRDefaultView.DVIR;
 

@@ -105,13 +105,13 @@ namespace eDVIR.Services
             {
                 if (original.AspectRatio < TargetRatio)
                 {
-                    target.Width = (int)(1080.0f / original.Height * original.Width);
+                    target.Width = (int)((float)TargetHeight / original.Height * original.Width);
                     target.Height = TargetHeight;
                 }
                 else if (original.AspectRatio > TargetRatio)
                 {
                     target.Width = TargetWidth;
-                    target.Height = (int)(1920.0f / original.Width * original.Height);
+                    target.Height = (int)((float)TargetWidth / original.Width * original.Height);
                 }
                 else
                 {

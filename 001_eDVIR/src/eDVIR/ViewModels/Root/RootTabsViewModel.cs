@@ -106,7 +106,7 @@ namespace eDVIR.ViewModels.Root
             }
         }
 
-        private void SetDefaultSelectedTabIndex() => SelectedTab = CurrentUser.TimeEntryIsDefault ? 1 : 0;
+        private void SetDefaultSelectedTabIndex() => SelectedTab = CurrentUser.TimeEntryIsDefault ? TIMESHEET_TAB_INDEX : INSPECTION_TAB_INDEX;
 
         #endregion - Lifecycle -
 

@@ -416,7 +416,7 @@ namespace eDVIR.ViewModels.Inspections.Create
                                 DVIRDefectSeqNo = item.DefectSeqNo,
                                 Notes = item.Notes,
                                 IsOOS = item.IsOOS,
-                                ResolvedStatus = 0 //new
+                                ResolvedStatus = (int)ResolvedStatusEnum.Pending //new
                             };
 
                             // if the defect has photos, add photo entities to the defect 

@@ -267,8 +267,8 @@ namespace eDVIR.ViewModels.Inspections.Review
 
                     // only allow the user to certify defects once
                     CanBeCertified = !IsCertified,
-                    IsResolved = x.ResolvedStatus == 1,
-                    IsNotResolved = x.ResolvedStatus == 2,
+                    IsResolved = x.ResolvedStatus == (int)ResolvedStatusEnum.Resolved,
+                    IsNotResolved = x.ResolvedStatus == (int)ResolvedStatusEnum.NotResolved,
                     IsOOS = x.IsOOS,
                 });
 
@@ -385,7 +385,7 @@ namespace eDVIR.ViewModels.Inspections.Review
                     foreach (var defect in InspectionEntity.Defects)
                     {
                         var item = Defects.First(x => x.DefectId == defect.DVIRDefectId);
-                        defect.ResolvedStatus = item.IsResolved ? 1 : item.IsNotResolved ? 2 : 0;
+                        defect.ResolvedStatus = item.IsResolved ? (int)ResolvedStatusEnum.Resolved : item.IsNotResolved ? (int)ResolvedStatusEnum.NotResolved : (int)ResolvedStatusEnum.Pending;
                     }
                 }
 
