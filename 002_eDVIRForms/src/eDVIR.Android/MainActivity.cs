@@ -100,10 +100,10 @@ namespace eDVIR.Droid
                     customProperties.Add("Company_Id", userCompanyId);
                 }
 
-                var userEdvirProfileGuid = currentUser.DmoEmployeeId;
-                if (!string.IsNullOrEmpty(userEdvirProfileGuid))
+                var userEmployeeId = currentUser.DmoEmployeeId;
+                if (!string.IsNullOrEmpty(userEmployeeId))
                 {
-                    customProperties.Add("Employee_Id", userEdvirProfileGuid);
+                    customProperties.Add("Employee_Id", userEmployeeId);
                 }
 
                 var analyticsService = Mvx.IoCProvider.Resolve<eDVIR.Services.IAnalyticsService>();
@@ -294,8 +294,8 @@ namespace eDVIR.Droid
 
         void eDVIR.Forms.IStatusBar.SetMainAppStatusBarColor()
         {
-            Color splashColor = new Color(ContextCompat.GetColor(this, Resource.Color.mainAppStatusBarColor));
-            Window.SetStatusBarColor(splashColor);
+            Color mainAppColor = new Color(ContextCompat.GetColor(this, Resource.Color.mainAppStatusBarColor));
+            Window.SetStatusBarColor(mainAppColor);
         }
     }
 }

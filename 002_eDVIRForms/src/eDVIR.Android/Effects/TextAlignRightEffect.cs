@@ -11,9 +11,9 @@ namespace eDVIR.Droid.Effects
     {
 		protected override void OnAttached()
         {
-			if (this.Control is EditText)
+			if (this.Control is EditText editText)
             {
-                (this.Control as EditText).Gravity = GravityFlags.End;
+                editText.Gravity = GravityFlags.End;
 			}
             
 		}

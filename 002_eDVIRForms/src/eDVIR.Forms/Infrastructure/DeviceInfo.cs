@@ -28,16 +28,16 @@ namespace eDVIR.Forms.Infrastructure
 
         public string GetLocalDirectory()
         {
-            string dlocal = null;
+            string localDirectory = null;
             if (IsIOS)
             {
-                dlocal = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "..", "Library");
+                localDirectory = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "..", "Library");
             }
             else
             {
-                dlocal = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                localDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
-            return dlocal;
+            return localDirectory;
         }
 
         public bool HasNetworkConnectivity(MvxLogLevel logLevel = MvxLogLevel.Debug)

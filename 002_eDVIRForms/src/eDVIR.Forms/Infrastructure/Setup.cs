@@ -180,12 +180,12 @@ namespace eDVIR.Forms.Infrastructure
         {
             var application = CreateFormsApplication();
 
-            var subscriptions = new MvxFormsAndroidViewPresenter(GetViewAssemblies(), application);
-            Mvx.IoCProvider.RegisterSingleton<IMvxFormsViewPresenter>(subscriptions);
+            var viewPresenter = new MvxFormsAndroidViewPresenter(GetViewAssemblies(), application);
+            Mvx.IoCProvider.RegisterSingleton<IMvxFormsViewPresenter>(viewPresenter);
 
-            subscriptions.FormsPagePresenter = CreateFormsPagePresenter(subscriptions);
+            viewPresenter.FormsPagePresenter = CreateFormsPagePresenter(viewPresenter);
 
-            return subscriptions;
+            return viewPresenter;
         }
 
         protected override IMvxNavigationService InitializeNavigationService(

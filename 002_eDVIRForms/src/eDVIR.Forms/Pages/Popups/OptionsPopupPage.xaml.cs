@@ -21,8 +21,8 @@ namespace eDVIR.Forms.Pages.Popups
         private void OptionsListView_MeasureInvalidated(object sender, EventArgs e)
         {
             var items = OptionsListView.ItemsSource;
-            var enumerable = items == null ? -1 : items.Count();
-            var size = enumerable * 50;
+            var itemCount = items == null ? -1 : items.Count();
+            var size = itemCount * 50;
             OptionsListView.HeightRequest = size;
             PopupContent.ForceLayout();
         }

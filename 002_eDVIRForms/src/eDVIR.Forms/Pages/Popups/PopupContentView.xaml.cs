@@ -235,8 +235,8 @@ namespace eDVIR.Forms.Pages.Popups
 
 				closeButtonGrid.SetValue(RelativeLayout.YConstraintProperty, Constraint.RelativeToView(popupGrid, (parent, view) => view.Bounds.Y - closeButtonSize / 3));
 				closeButtonGrid.SetValue(RelativeLayout.XConstraintProperty, Constraint.RelativeToView(popupGrid, (parent, view) => {
-					var grid_X_Position = popupGrid.Bounds.X + popupGrid.Bounds.Width;
-					return grid_X_Position - (closeButtonSize * .66);
+					var gridRightEdge = popupGrid.Bounds.X + popupGrid.Bounds.Width;
+					return gridRightEdge - (closeButtonSize * .66);
 				}));
 			};
 		}
