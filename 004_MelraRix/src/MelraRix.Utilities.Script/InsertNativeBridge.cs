@@ -233,8 +233,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_FIND_DISPATCH_ACTIONS_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_FIND_DISPATCH_ACTIONS_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_FIND_DISPATCH_ACTIONS", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_FIND_DISPATCH_ACTIONS_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_FIND_DISPATCH_ACTIONS_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_FIND_DISPATCH_ACTIONS_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_FIND_DISPATCH_ACTIONS_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -243,8 +243,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_FIND_DISPATCH_TRIGGER_ACTIONS_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_FIND_DISPATCH_TRIGGER_ACTIONS_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_FIND_DISPATCH_TRIGGER_ACTIONS", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_FIND_DISPATCH_TRIGGER_ACTIONS_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_FIND_DISPATCH_TRIGGER_ACTIONS_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_FIND_DISPATCH_TRIGGER_ACTIONS_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_FIND_DISPATCH_TRIGGER_ACTIONS_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -253,8 +253,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_FIND_ELEMENT_BY_ID_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_FIND_ELEMENT_BY_ID_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_FIND_ELEMENT_BY_ID", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_FIND_ELEMENT_BY_ID_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_FIND_ELEMENT_BY_ID_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_FIND_ELEMENT_BY_ID_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_FIND_ELEMENT_BY_ID_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -263,8 +263,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_GET_ACTIVE_TIME_FOR_APP_SESSION_END_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_GET_ACTIVE_TIME_FOR_APP_SESSION_END_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_GET_ACTIVE_TIME_FOR_APP_SESSION_END", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_GET_ACTIVE_TIME_FOR_APP_SESSION_END_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_ACTIVE_TIME_FOR_APP_SESSION_END_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_GET_ACTIVE_TIME_FOR_APP_SESSION_END_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_ACTIVE_TIME_FOR_APP_SESSION_END_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -273,8 +273,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_GET_ACTIVE_TIME_FROM_LAST_FOREGROUND_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_GET_ACTIVE_TIME_FROM_LAST_FOREGROUND_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_GET_ACTIVE_TIME_FROM_LAST_FOREGROUND", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_GET_ACTIVE_TIME_FROM_LAST_FOREGROUND_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_ACTIVE_TIME_FROM_LAST_FOREGROUND_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_GET_ACTIVE_TIME_FROM_LAST_FOREGROUND_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_ACTIVE_TIME_FROM_LAST_FOREGROUND_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -283,8 +283,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_GET_ACTIVE_TIME_INSERT_DISMISSED_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_GET_ACTIVE_TIME_INSERT_DISMISSED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_GET_ACTIVE_TIME_INSERT_DISMISSED", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_GET_ACTIVE_TIME_INSERT_DISMISSED_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_ACTIVE_TIME_INSERT_DISMISSED_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_GET_ACTIVE_TIME_INSERT_DISMISSED_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_ACTIVE_TIME_INSERT_DISMISSED_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -293,8 +293,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_GET_ACTIVE_TIME_SCREEN_LEFT_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_GET_ACTIVE_TIME_SCREEN_LEFT_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_GET_ACTIVE_TIME_SCREEN_LEFT", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_GET_ACTIVE_TIME_SCREEN_LEFT_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_ACTIVE_TIME_SCREEN_LEFT_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_GET_ACTIVE_TIME_SCREEN_LEFT_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_ACTIVE_TIME_SCREEN_LEFT_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -303,8 +303,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_GET_DURATION_APP_IN_BACKGROUND_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_GET_DURATION_APP_IN_BACKGROUND_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_GET_DURATION_APP_IN_BACKGROUND", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_GET_DURATION_APP_IN_BACKGROUND_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_DURATION_APP_IN_BACKGROUND_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_GET_DURATION_APP_IN_BACKGROUND_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_DURATION_APP_IN_BACKGROUND_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -313,8 +313,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_GET_DURATION_INSERT_DISMISSED_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_GET_DURATION_INSERT_DISMISSED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_GET_DURATION_INSERT_DISMISSED", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_GET_DURATION_INSERT_DISMISSED_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_DURATION_INSERT_DISMISSED_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_GET_DURATION_INSERT_DISMISSED_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_DURATION_INSERT_DISMISSED_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -323,8 +323,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_GET_DURATION_SCREEN_LEFT_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_GET_DURATION_SCREEN_LEFT_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_GET_DURATION_SCREEN_LEFT", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_GET_DURATION_SCREEN_LEFT_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_DURATION_SCREEN_LEFT_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_GET_DURATION_SCREEN_LEFT_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_DURATION_SCREEN_LEFT_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -333,8 +333,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_GET_DURATION_SESSION_END_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_GET_DURATION_SESSION_END_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_GET_DURATION_SESSION_END", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_GET_DURATION_SESSION_END_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_DURATION_SESSION_END_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_GET_DURATION_SESSION_END_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_DURATION_SESSION_END_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -343,8 +343,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_GET_FROM_CONTEXT_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_GET_FROM_CONTEXT_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_GET_FROM_CONTEXT", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_GET_FROM_CONTEXT_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_FROM_CONTEXT_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_GET_FROM_CONTEXT_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_FROM_CONTEXT_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -353,8 +353,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_GET_ORIENTATION_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_GET_ORIENTATION_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_GET_ORIENTATION", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_GET_ORIENTATION_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_ORIENTATION_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_GET_ORIENTATION_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_GET_ORIENTATION_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -363,8 +363,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_LOG_D_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_LOG_D_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_LOG_D", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_LOG_D_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_LOG_D_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_LOG_D_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_LOG_D_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -373,8 +373,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_LOG_E_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_LOG_E_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_LOG_E", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_LOG_E_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_LOG_E_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_LOG_E_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_LOG_E_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -383,8 +383,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_LOG_I_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_LOG_I_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_LOG_I", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_LOG_I_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_LOG_I_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_LOG_I_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_LOG_I_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -393,8 +393,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_FUNCTION_VALIDATE_FORM_jfieldId == IntPtr.Zero)
 						JS_FUNCTION_VALIDATE_FORM_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_FUNCTION_VALIDATE_FORM", "Ljava/lang/String;");
-					IntPtr __JS_FUNCTION_VALIDATE_FORM_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_VALIDATE_FORM_jfieldId);
-					return JNIEnv.GetString (__JS_FUNCTION_VALIDATE_FORM_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_FUNCTION_VALIDATE_FORM_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -403,8 +403,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_STANDIN_CONSTRUCTOR_jfieldId == IntPtr.Zero)
 						JS_STANDIN_CONSTRUCTOR_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_STANDIN_CONSTRUCTOR", "Ljava/lang/String;");
-					IntPtr __JS_STANDIN_CONSTRUCTOR_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_STANDIN_CONSTRUCTOR_jfieldId);
-					return JNIEnv.GetString (__JS_STANDIN_CONSTRUCTOR_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_STANDIN_CONSTRUCTOR_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -413,8 +413,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_STANDIN_PROTOTYPE_FUNCTION_GET_ANSWERS_jfieldId == IntPtr.Zero)
 						JS_STANDIN_PROTOTYPE_FUNCTION_GET_ANSWERS_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_STANDIN_PROTOTYPE_FUNCTION_GET_ANSWERS", "Ljava/lang/String;");
-					IntPtr __JS_STANDIN_PROTOTYPE_FUNCTION_GET_ANSWERS_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_STANDIN_PROTOTYPE_FUNCTION_GET_ANSWERS_jfieldId);
-					return JNIEnv.GetString (__JS_STANDIN_PROTOTYPE_FUNCTION_GET_ANSWERS_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_STANDIN_PROTOTYPE_FUNCTION_GET_ANSWERS_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -423,8 +423,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_STANDIN_PROTOTYPE_FUNCTION_GET_ELEMENT_jfieldId == IntPtr.Zero)
 						JS_STANDIN_PROTOTYPE_FUNCTION_GET_ELEMENT_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_STANDIN_PROTOTYPE_FUNCTION_GET_ELEMENT", "Ljava/lang/String;");
-					IntPtr __JS_STANDIN_PROTOTYPE_FUNCTION_GET_ELEMENT_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_STANDIN_PROTOTYPE_FUNCTION_GET_ELEMENT_jfieldId);
-					return JNIEnv.GetString (__JS_STANDIN_PROTOTYPE_FUNCTION_GET_ELEMENT_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_STANDIN_PROTOTYPE_FUNCTION_GET_ELEMENT_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -433,8 +433,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_STANDIN_PROTOTYPE_FUNCTION_GET_PAGE_NUMBER_jfieldId == IntPtr.Zero)
 						JS_STANDIN_PROTOTYPE_FUNCTION_GET_PAGE_NUMBER_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_STANDIN_PROTOTYPE_FUNCTION_GET_PAGE_NUMBER", "Ljava/lang/String;");
-					IntPtr __JS_STANDIN_PROTOTYPE_FUNCTION_GET_PAGE_NUMBER_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_STANDIN_PROTOTYPE_FUNCTION_GET_PAGE_NUMBER_jfieldId);
-					return JNIEnv.GetString (__JS_STANDIN_PROTOTYPE_FUNCTION_GET_PAGE_NUMBER_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_STANDIN_PROTOTYPE_FUNCTION_GET_PAGE_NUMBER_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -443,8 +443,8 @@ namespace MelraRix.Utilities.Script {
 				get {
 					if (JS_STANDIN_PROTOTYPE_FUNCTION_GET_TYPE_jfieldId == IntPtr.Zero)
 						JS_STANDIN_PROTOTYPE_FUNCTION_GET_TYPE_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_STANDIN_PROTOTYPE_FUNCTION_GET_TYPE", "Ljava/lang/String;");
-					IntPtr __JS_STANDIN_PROTOTYPE_FUNCTION_GET_TYPE_jfieldId = JNIEnv.GetStaticObjectField (class_ref, JS_STANDIN_PROTOTYPE_FUNCTION_GET_TYPE_jfieldId);
-					return JNIEnv.GetString (__JS_STANDIN_PROTOTYPE_FUNCTION_GET_TYPE_jfieldId, JniHandleOwnership.TransferLocalRef);
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_STANDIN_PROTOTYPE_FUNCTION_GET_TYPE_jfieldId);
+					return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 

@@ -17,7 +17,7 @@ using ACornerPathEffect = Android.Graphics.CornerPathEffect;
 using ACanvas = Android.Graphics.Canvas;
 using AOrientation = Android.Widget.Orientation;
 using AGravity = Android.Views.GravityFlags;
-using AAWW = Android.Views.ViewGroup.LayoutParams;
+using ALayoutParams = Android.Views.ViewGroup.LayoutParams;
 using Task = System.Threading.Tasks.Task;
 namespace MelraRix.Views.Custom
 {
