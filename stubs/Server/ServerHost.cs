@@ -62,7 +62,7 @@ namespace eDVIR.Server
                     : Refuse(404, "Invalid activation code."));
 
             // Every LogChecker call carries the company's credentials (and, once logged in, the employee id) in a header.
-            var lc = app.MapGroup("/LogCheckerService.svc").AddEndpointFilter(async (ctx, next) =>
+            var logChecker = app.MapGroup("/LogCheckerService.svc").AddEndpointFilter(async (ctx, next) =>
             {
                 Token t = null;
                 try { t = JsonSerializer.Deserialize<Token>(ctx.HttpContext.Request.Headers["QUADETORUserToken"].ToString(), Json); }
@@ -74,22 +74,22 @@ namespace eDVIR.Server
                 ctx.HttpContext.Items[typeof(Driver)] = c.Drivers.FirstOrDefault(x => x.EmployeeId == t.DmoEmployeeId);
                 return await next(ctx);
             });
-            static Company Co(HttpContext h) => (Company)h.Items[typeof(Company)];
-            static Driver Dr(HttpContext h) => (Driver)h.Items[typeof(Driver)];
+            static Company CompanyOf(HttpContext h) => (Company)h.Items[typeof(Company)];
+            static Driver DriverOf(HttpContext h) => (Driver)h.Items[typeof(Driver)];
             static IResult NoDriver() => Refuse(403, "QUADETORUserToken names no employee of this company.");
 
             // A wrong username or password is not an error to the app: IsAuthenticated=false makes it say "Invalid username or password."
-            lc.MapGet("/authenticate/{username}", (HttpContext h, string username) =>
-                Co(h).Drivers.FirstOrDefault(x => Same(x.Username, username)) is { } d && d.Password == h.Request.Headers["UserAuthPW"].ToString()
+            logChecker.MapGet("/authenticate/{username}", (HttpContext h, string username) =>
+                CompanyOf(h).Drivers.FirstOrDefault(x => Same(x.Username, username)) is { } d && d.Password == h.Request.Headers["UserAuthPW"].ToString()
                     ? Reply(new { IsAuthenticated = true, d.EmployeeId, d.EmployeeFullName, d.EmployeeCode, d.RequiredToChangePassword, d.EmployeeRule })
                     : Reply(new { IsAuthenticated = false }));
 
-            lc.MapGet("/DownloadUnits", (HttpContext h) => Reply(Co(h).Units));
-            lc.MapGet("/DownloadDVIRTemplates", (HttpContext h) => Reply(Co(h).DvirTemplates));
+            logChecker.MapGet("/DownloadUnits", (HttpContext h) => Reply(CompanyOf(h).Units));
+            logChecker.MapGet("/DownloadDVIRTemplates", (HttpContext h) => Reply(CompanyOf(h).DvirTemplates));
 
-            lc.MapPost("/SubmitUnitInspections", (HttpContext h, InspectionList body) =>
+            logChecker.MapPost("/SubmitUnitInspections", (HttpContext h, InspectionList body) =>
             {
-                var c = Co(h);
+                var c = CompanyOf(h);
                 var list = body?.UnitInspections ?? new();
                 if (list.FirstOrDefault(i => string.IsNullOrEmpty(i.Id) || i.UnitId != EmptyUnitId && !c.Units.Any(u => Same(u.Id, i.UnitId))) is { } bad)
                     return Refuse(400, $"Inspection '{bad.Id}' has no id or an unknown unit '{bad.UnitId}'.");
@@ -103,20 +103,20 @@ namespace eDVIR.Server
                     return Results.Ok();
                 }, save: true);
             });
-            lc.MapGet("/DownloadRecentUnitInspections/{unitId}", (HttpContext h, string unitId) => store.Use(s => Reply(s.Inspections
-                .Where(x => x.CompanyId == Co(h).DmoCompanyId && Same(x.Inspection.UnitId, unitId))
+            logChecker.MapGet("/DownloadRecentUnitInspections/{unitId}", (HttpContext h, string unitId) => store.Use(s => Reply(s.Inspections
+                .Where(x => x.CompanyId == CompanyOf(h).DmoCompanyId && Same(x.Inspection.UnitId, unitId))
                 .Select(x => x.Inspection).OrderByDescending(i => i.InspectionTimestamp))));
-            lc.MapGet("/DownloadUnitInspection/{unitInspectionId}", (HttpContext h, string unitInspectionId) => store.Use(s =>
-                s.Inspections.FirstOrDefault(x => x.CompanyId == Co(h).DmoCompanyId && Same(x.Inspection.Id, unitInspectionId)) is { } x
+            logChecker.MapGet("/DownloadUnitInspection/{unitInspectionId}", (HttpContext h, string unitInspectionId) => store.Use(s =>
+                s.Inspections.FirstOrDefault(x => x.CompanyId == CompanyOf(h).DmoCompanyId && Same(x.Inspection.Id, unitInspectionId)) is { } x
                     ? Reply(x.Inspection) : Refuse(404, $"Unit inspection '{unitInspectionId}' not found.")));
 
-            lc.MapGet("/DownloadTimesheets", (HttpContext h) => Dr(h) is not { } d ? NoDriver() : store.Use(s => Reply(s.Timesheets
-                .Where(t => t.CompanyId == Co(h).DmoCompanyId && t.EmployeeId == d.EmployeeId).OrderBy(t => t.TimesheetDate))));
+            logChecker.MapGet("/DownloadTimesheets", (HttpContext h) => DriverOf(h) is not { } d ? NoDriver() : store.Use(s => Reply(s.Timesheets
+                .Where(t => t.CompanyId == CompanyOf(h).DmoCompanyId && t.EmployeeId == d.EmployeeId).OrderBy(t => t.TimesheetDate))));
 
             // Merges the submitted events into the stored timesheet of (CompanyId, EmployeeId, TimesheetDate); replies with the full state.
-            lc.MapPost("/SubmitTimesheets", (HttpContext h, List<Timesheet> body) =>
+            logChecker.MapPost("/SubmitTimesheets", (HttpContext h, List<Timesheet> body) =>
             {
-                var (c, d) = (Co(h), Dr(h));
+                var (c, d) = (CompanyOf(h), DriverOf(h));
                 if (d == null) return NoDriver();
                 if (body.Any(t => t.CompanyId != c.DmoCompanyId || t.EmployeeId != d.EmployeeId))
                     return Refuse(403, "A timesheet belongs to another company or employee.");
@@ -125,35 +125,35 @@ namespace eDVIR.Server
                     var reply = new List<Timesheet>();
                     foreach (var t in body)
                     {
-                        var st = s.Timesheets.FirstOrDefault(x => x.CompanyId == t.CompanyId && x.EmployeeId == t.EmployeeId && x.TimesheetDate.Date == t.TimesheetDate.Date);
-                        if (st == null)
-                            s.Timesheets.Add(st = new Timesheet(NewId(), t.CompanyId, t.EmployeeId, t.TimesheetDate, new()));
+                        var stored = s.Timesheets.FirstOrDefault(x => x.CompanyId == t.CompanyId && x.EmployeeId == t.EmployeeId && x.TimesheetDate.Date == t.TimesheetDate.Date);
+                        if (stored == null)
+                            s.Timesheets.Add(stored = new Timesheet(NewId(), t.CompanyId, t.EmployeeId, t.TimesheetDate, new()));
                         foreach (var e in t.TimesheetEvents ?? new())
                         {
-                            st.TimesheetEvents.RemoveAll(x => string.IsNullOrEmpty(e.Id) ? e.IsDeleted && x.EventTime == e.EventTime && x.DutyStatus == e.DutyStatus : x.Id == e.Id);
+                            stored.TimesheetEvents.RemoveAll(x => string.IsNullOrEmpty(e.Id) ? e.IsDeleted && x.EventTime == e.EventTime && x.DutyStatus == e.DutyStatus : x.Id == e.Id);
                             if (!e.IsDeleted)
-                                st.TimesheetEvents.Add(e with { Id = string.IsNullOrEmpty(e.Id) ? NewId() : e.Id });
+                                stored.TimesheetEvents.Add(e with { Id = string.IsNullOrEmpty(e.Id) ? NewId() : e.Id });
                         }
-                        st.TimesheetEvents.Sort((a, b) => a.EventTime.CompareTo(b.EventTime));
-                        if (!reply.Contains(st)) reply.Add(st);
+                        stored.TimesheetEvents.Sort((a, b) => a.EventTime.CompareTo(b.EventTime));
+                        if (!reply.Contains(stored)) reply.Add(stored);
                     }
                     return Reply(reply);
                 }, save: true);
             });
 
             // Uploads: a token per upload; chunks (base64, at most 32 KB) gather in incoming/{token} and move into place once complete.
-            IResult NewToken(HttpContext h) => store.Use(s => { var t = NewId(); s.Uploads[t] = Co(h).DmoCompanyId; return Reply(t); }, save: true);
-            lc.MapGet("/fileupload/initiate", NewToken);
-            lc.MapGet("/uploadattachment/initiate", NewToken);
-            lc.MapPost("/uploadfile/{uploadToken}/{filename}", async (HttpContext h, string uploadToken, string filename) =>
+            IResult NewToken(HttpContext h) => store.Use(s => { var t = NewId(); s.Uploads[t] = CompanyOf(h).DmoCompanyId; return Reply(t); }, save: true);
+            logChecker.MapGet("/fileupload/initiate", NewToken);
+            logChecker.MapGet("/uploadattachment/initiate", NewToken);
+            logChecker.MapPost("/uploadfile/{uploadToken}/{filename}", async (HttpContext h, string uploadToken, string filename) =>
             {
                 string chunk = null;
                 try { chunk = JsonSerializer.Deserialize<string>(await new StreamReader(h.Request.Body).ReadToEndAsync()); }
                 catch (JsonException) { }
                 return Append(h, uploadToken, chunk, "files", uploadToken, filename);
             });
-            lc.MapPost("/uploadattachment", (HttpContext h, Attachment a) =>
-                store.Use(s => s.Inspections.Any(x => x.CompanyId == Co(h).DmoCompanyId && Same(x.Inspection.Id, a.UnitDVIRId)
+            logChecker.MapPost("/uploadattachment", (HttpContext h, Attachment a) =>
+                store.Use(s => s.Inspections.Any(x => x.CompanyId == CompanyOf(h).DmoCompanyId && Same(x.Inspection.Id, a.UnitDVIRId)
                         && (x.Inspection.Defects?.UnitInspectionDefects ?? new()).Any(d => d.DVIRDefectId == a.DefectId)))
                     ? Append(h, a.UploadToken, a.FileChunkToAppend, "attachments", a.UnitDVIRId, a.DefectId, a.ClientFileName)
                     : Refuse(404, $"No defect '{a.DefectId}' on a submitted inspection '{a.UnitDVIRId}'."));
@@ -169,7 +169,7 @@ namespace eDVIR.Server
                     return Refuse(400, "The chunk must be base64 of at most 32 KB, within header totalBytesToSend.");
                 return store.Use(s =>
                 {
-                    if (!s.Uploads.TryGetValue(token ?? "", out var owner) || owner != Co(h).DmoCompanyId)
+                    if (!s.Uploads.TryGetValue(token ?? "", out var owner) || owner != CompanyOf(h).DmoCompanyId)
                         return Refuse(404, $"Unknown upload token '{token}'.");
                     var part = Path.Combine(store.Dir, "incoming", token);
                     Directory.CreateDirectory(Path.GetDirectoryName(part));

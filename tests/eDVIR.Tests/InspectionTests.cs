@@ -103,7 +103,7 @@ namespace eDVIR.Tests
             var sent = ServerInspection(app);
             Assert.Equal("E-5001", (string)sent["ReviewedByEmployeeId"]);
             Assert.Equal("John Smith", (string)sent["CertifiedByName"]);
-            Assert.Equal(2, (int)sent["Defects"]["UnitInspectionDefects"][0]["ResolvedStatus"]);
+            Assert.Equal((int)ResolvedStatusEnum.NotResolved, (int)sent["Defects"]["UnitInspectionDefects"][0]["ResolvedStatus"]);
         }
 
         [Fact]
@@ -121,7 +121,7 @@ namespace eDVIR.Tests
             await app.WaitFor(() => app.Screen.Contains(Submitted));
             await app.Type("ok");
 
-            Assert.Equal(1, (int)ServerInspection(app)["Defects"]["UnitInspectionDefects"][0]["ResolvedStatus"]);
+            Assert.Equal((int)ResolvedStatusEnum.Resolved, (int)ServerInspection(app)["Defects"]["UnitInspectionDefects"][0]["ResolvedStatus"]);
         }
 
         [Fact]
@@ -144,7 +144,7 @@ namespace eDVIR.Tests
             var sent = ServerInspection(app);
             Assert.Equal("00000000-0000-0000-0000-000000000000", (string)sent["UnitId"]);
             Assert.Equal("TMP-77", (string)sent["TrailerNumber"]);
-            Assert.Equal(2, (int)sent["InspectionType"]);
+            Assert.Equal((int)InspectionTypeEnum.PostTrip, (int)sent["InspectionType"]);
             Assert.Empty(app.Visible<InspectionsListViewModel>().Inspections);
         }
 

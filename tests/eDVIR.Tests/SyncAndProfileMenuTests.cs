@@ -47,7 +47,7 @@ namespace eDVIR.Tests
 
             var state = ServerState(app);
             Assert.Contains(inspection.InspectionId, state["Inspections"].AsArray().Select(i => (string)i["Inspection"]["Id"]));
-            Assert.Equal(new[] { 1, 4 }, state["Timesheets"].AsArray().Single()["TimesheetEvents"].AsArray().Select(e => (int)e["DutyStatus"]));
+            Assert.Equal(new[] { (int)DutyStatusEnum.OffDuty, (int)DutyStatusEnum.OnDuty }, state["Timesheets"].AsArray().Single()["TimesheetEvents"].AsArray().Select(e => (int)e["DutyStatus"]));
             Assert.Equal(photo, File.ReadAllBytes(Path.Combine(app.StoreFolder, "attachments", inspection.InspectionId, "DEF-BRK-SVC", "brakes.jpg")));
             using (var repo = Mvx.IoCProvider.Resolve<IRepository>())
             {
