@@ -49,7 +49,7 @@ namespace eDVIR.Droid
         }
 
         /// <summary>
-        /// Initializes initial app dependencies (Acr.UserDialogs, Plugin.CurrenActivity, Xamarin.Essentials, MelraRix)
+        /// Initializes initial app dependencies (Acr.UserDialogs, Plugin.CurrentActivity, Xamarin.Essentials, MelraRix)
         /// </summary>
         private void InitializeDependencies()
         {
