@@ -139,8 +139,7 @@ namespace eDVIR.Tests
 
             await app.Type("menu");
             var printed = new ConcurrentQueue<string>();
-            void Print(string text) => printed.Enqueue(text);
-            DeviceScreen.Printed += Print;
+            DeviceScreen.Printed += printed.Enqueue;
             try
             {
                 var incoming = Path.Combine(app.StoreFolder, "incoming");
@@ -152,7 +151,7 @@ namespace eDVIR.Tests
             }
             finally
             {
-                DeviceScreen.Printed -= Print;
+                DeviceScreen.Printed -= printed.Enqueue;
             }
 
             await app.Type("MenuItemsSelected Upload Diagnostics");
